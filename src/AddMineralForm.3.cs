@@ -13,7 +13,6 @@ namespace MineralSearch
     {
     public partial class AddMineralForm : Form
         {
-        private TextBox MineralNameTextBox;
 
         private bool UpdateData2()
             {

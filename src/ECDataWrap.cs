@@ -83,7 +83,7 @@ namespace MineralSearch
     }
     internal bool ReadTimsImageFiles()
     {
-      return DataImage.ReadTimsImageFiles();
+      return DataImage.ReadVelvovexImageFiles();
     }
     internal bool FileNameExists(string FileName)
     {

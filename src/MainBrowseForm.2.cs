@@ -648,7 +648,7 @@ namespace MineralSearch {
                 // Text is filled for all 18 slots before the images are drawn.
                 DisplayMineralImages();
             } catch (Exception Ex) {
-                MessageBox.Show("There was an unexpected error:" + myNewLine + myNewLine + "Please report this error message to Technical Support and report exactly what events happened immediately before this error. We need to know exactly which button was pressed, which window was open, et cetera, in order to reproduce (exactly) the problem for evaluation. Thank you." + myNewLine + myNewLine + "There was an error displaying minerals: " + Ex.Message, MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("There was an unexpected error:" + "\r\n" + "\r\n" + "Please report this error message to Technical Support and report exactly what events happened immediately before this error. We need to know exactly which button was pressed, which window was open, et cetera, in order to reproduce (exactly) the problem for evaluation. Thank you." + "\r\n" + "\r\n" + "There was an error displaying minerals: " + Ex.Message, MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }   //  Procedure DisplayMinerals
 

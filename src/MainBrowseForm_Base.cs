@@ -346,15 +346,15 @@ namespace MineralSearch
         {
             BackColor = Color.White;
 
-            GuideLabel.BackColor = TimsYellow;
+            GuideLabel.BackColor = VelvovexYellow;
             TopPanel.BackColor = Color.Silver;
             SearchPropertyButton.FlatAppearance.MouseOverBackColor = SystemColors.ButtonShadow;
-            BottomLettersPanel.BackColor = TimsYellow;
-            DanaPanel.BackColor = TimsYellow;
-            DanaGroupTextBox.BackColor = TimsGreenish;
-            DanaNoTextBox.BackColor = TimsGreenish;
-            DanaNoTextBox.ForeColor = TimsYellow;
-            DanaGroupTextBox.ForeColor = TimsYellow;
+            BottomLettersPanel.BackColor = VelvovexYellow;
+            DanaPanel.BackColor = VelvovexYellow;
+            DanaGroupTextBox.BackColor = VelvovexGreenish;
+            DanaNoTextBox.BackColor = VelvovexGreenish;
+            DanaNoTextBox.ForeColor = VelvovexYellow;
+            DanaGroupTextBox.ForeColor = VelvovexYellow;
 
         }
 

@@ -154,7 +154,7 @@ namespace MineralSearch {
 							// which starts with "Name";, is skipped.
 							if (TempS.Contains("\";\"") && TempS.IndexOf("\"Name\";") != 0) {
 								OneMineral ThisMineral = new OneMineral(BrowseForm);
-								if (ThisMineral.ImportFromTimsOneLine(TempS, LineCount))
+								if (ThisMineral.ImportFromVelvovexOneLine(TempS, LineCount))
 									ThisMinList.Add(ThisMineral);
 								}
 							}

@@ -10,62 +10,11 @@ namespace MineralSearch
         /// SetupRefractTabSheet runs, or the Controls.Add calls there throw a
         /// NullReferenceException.
         /// </summary>
-        private TabPage RefractiveIndexTabPage;
         /// <summary>
         /// This page is never created in this file. It must already exist before
         /// SetupLusterTabSheet runs, or the Controls.Add calls there throw a
         /// NullReferenceException.
         /// </summary>
-        private TabPage LusterTabPage;
-        private TextBox RefractAllowTextBox;
-        private TextBox RefractTextBox;
-        private Label RefractPercent3Label;
-        private Label RefractPercent2Label;
-        private Label RefractPercent1Label;
-        private Label RefractPercent0Label;
-        private Label Refract19Label;
-        private Label Refract18Label;
-        private Label Refract17Label;
-        private Label Refract16Label;
-        private Label Refract15Label;
-        private Label Refract14Label;
-        private Label Refract13Label;
-        private TrackBar RefractAllowTrackBar;
-        private Label RefractAllowLabel2;
-        private Label RefractAllowLabel1;
-        private TrackBar RefractTrackBar;
-        private Label RefractLabel1;
-        private PictureBox RefractPictureBox;
-        private Label RefractPercent10Label;
-        private Label RefractPercent9Label;
-        private Label RefractPercent8Label;
-        private Label RefractPercent7Label;
-        private Label RefractPercent6Label;
-        private Label RefractPercent5Label;
-        private Label RefractPercent4Label;
-        private Button ClearLusterButton;
-        private TextBox LusterTextBox;
-        private Label LusterLabel;
-        private PictureBox LusterWaxyPictureBox;
-        private PictureBox LusterVitreousPictureBox;
-        private PictureBox LusterPearlyPictureBox;
-        private PictureBox LusterSilkyPictureBox;
-        private PictureBox LusterDullPictureBox;
-        private PictureBox LusterEarthyPictureBox;
-        private PictureBox LusterMetallicPictureBox;
-        private PictureBox LusterResinousPictureBox;
-        private PictureBox LusterGreasyPictureBox;
-        private PictureBox LusterAdamantinePictureBox;
-        private Label VitreousLabel;
-        private Label PearlyLabel;
-        private Label EarthyLabel;
-        private Label SilkyLabel;
-        private Label MetallicLabel;
-        private Label DullLabel;
-        private Label WaxyLabel;
-        private Label ResinousLabel;
-        private Label GreasyLabel;
-        private Label AdamantineLabel;
 
         /// <summary>
         /// This creates and lays out the luster selection page: ten captioned pictures, a text box

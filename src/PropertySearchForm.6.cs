@@ -711,7 +711,7 @@ namespace MineralSearch
 				{
 					using (SolidBrush myBrush = new SolidBrush(Color.Black))
 					{
-						using (SolidBrush yellowBrush = new SolidBrush(TimsYellow))
+						using (SolidBrush yellowBrush = new SolidBrush(VelvovexYellow))
 						{
 							e.Graphics.FillRectangle(yellowBrush, e.Bounds);
 							

@@ -58,8 +58,6 @@ namespace MineralSearch
 		private System.Windows.Forms.TabPage SpecGravTabPage;
 		private System.Windows.Forms.TabPage MohsHardnessTabPage;
 		private System.Windows.Forms.TabPage RefractiveIndexTabPage;
-		private System.Windows.Forms.TabPage ColorTabPage;
-		private System.Windows.Forms.TabPage StreakTabPage;
 		private System.Windows.Forms.TabPage LusterTabPage;
 		private System.Windows.Forms.TabPage CrystalSystemTabPage;
 		private System.Windows.Forms.TabPage FormulaTabPage;
@@ -158,49 +156,10 @@ namespace MineralSearch
 		/// Colour, streak and luster each pair a picture box with a label, and a text box shows
 		/// what has been picked. Each has its own clear button.
 		/// </summary>
-		private System.Windows.Forms.Label ColorWhiteLabel;
-		private System.Windows.Forms.Label ColorGreenLabel;
-		private System.Windows.Forms.Label ColorBlueLabel;
-		private System.Windows.Forms.Label ColorBrownLabel;
-		private System.Windows.Forms.Label ColorGrayLabel;
-		private System.Windows.Forms.Label ColorVioletLabel;
-		private System.Windows.Forms.Label ColorYellowLabel;
-		private System.Windows.Forms.Label ColorColorlessLabel;
-		private System.Windows.Forms.Label ColorBlackLabel;
-		private System.Windows.Forms.Label ColorOrangeLabel;
-		private System.Windows.Forms.Label ColorRedLabel;
-		private System.Windows.Forms.PictureBox ColorBlackPictureBox;
-		private System.Windows.Forms.PictureBox ColorOrangePictureBox;
-		private System.Windows.Forms.PictureBox ColorRedPictureBox;
-		private System.Windows.Forms.PictureBox ColorBrownPictureBox;
-		private System.Windows.Forms.PictureBox ColorVioletPictureBox;
-		private System.Windows.Forms.PictureBox ColorYellowPictureBox;
-		private System.Windows.Forms.PictureBox ColorBluePictureBox;
-		private System.Windows.Forms.PictureBox ColorGrayPictureBox;
-		private System.Windows.Forms.PictureBox ColorWhitePictureBox;
-		private System.Windows.Forms.PictureBox ColorGreenPictureBox;
-		private System.Windows.Forms.PictureBox ColorColorlessPictureBox;
 		/// <summary>
 		/// Clearing a colour, streak or luster choice goes through the matching clear button, not
 		/// through the picture boxes.
 		/// </summary>
-		private System.Windows.Forms.Button ClearColorButton;
-		private System.Windows.Forms.TextBox ColorTextBox;
-		private System.Windows.Forms.Label ColorLabel;
-		private System.Windows.Forms.Button StreakClearButton;
-		private System.Windows.Forms.TextBox StreakTextBox;
-		private System.Windows.Forms.Label StreakLabel;
-		private System.Windows.Forms.PictureBox StreakColorlessPictureBox;
-		private System.Windows.Forms.PictureBox StreakWhitePictureBox;
-		private System.Windows.Forms.PictureBox StreakGreenPictureBox;
-		private System.Windows.Forms.PictureBox StreakBrownPictureBox;
-		private System.Windows.Forms.PictureBox StreakGrayPictureBox;
-		private System.Windows.Forms.PictureBox StreakYellowPictureBox;
-		private System.Windows.Forms.PictureBox StreakBluePictureBox;
-		private System.Windows.Forms.PictureBox StreakVioletPictureBox;
-		private System.Windows.Forms.PictureBox StreakBlackPictureBox;
-		private System.Windows.Forms.PictureBox StreakOrangePictureBox;
-		private System.Windows.Forms.PictureBox StreakRedPictureBox;
 		private System.Windows.Forms.Button ClearLusterButton;
 		private System.Windows.Forms.TextBox LusterTextBox;
 		private System.Windows.Forms.Label LusterLabel;

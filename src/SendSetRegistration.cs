@@ -7,7 +7,7 @@ namespace MineralSearch
     {
     class SendSetRegistration
         {
-        private RNWorkerInfo WInfo = null;
+        private RNWorkerInfo WInfo;
         private BasicTCPClient MsgClient = null;
         private ECTime StartTime = null;
         AESEncryption Encrypt = null;
