@@ -339,7 +339,7 @@ namespace MineralSearch
         {
             try
             {
-                string DirName = @"c:\MinSearchImages\";
+                string DirName = Utility.LocalPath(@"c:\MinSearchImages\");
                 DirectoryInfo DInfo = new DirectoryInfo(DirName);
                 if (!(DInfo.Exists))
                 {

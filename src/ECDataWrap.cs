@@ -16,11 +16,9 @@ namespace MineralSearch
       BrowseForm = CallerForm;
       try
       {
-        // The main file name has no separator before it while the image name does, so the two file
-        // paths are built from the user path differently.
         string DataFileName = BrowseForm.getDataFilePathUser() + "MinSearchMain";
         DataMain = new DataFile(BrowseForm, DataFileName);
-        DataFileName = BrowseForm.getDataFilePathUser() + @"\MinSearchImages";
+        DataFileName = BrowseForm.getDataFilePathUser() + "MinSearchImages";
         DataImage = new DataFile(BrowseForm, DataFileName);
       }
       catch

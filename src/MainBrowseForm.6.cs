@@ -25,7 +25,9 @@ namespace MineralSearch
 					// The list is written to memory first so that a failure during serialization
 					// throws before anything reaches the data store.
 					MineralList.WriteToMemStream2(MS);
-					ECData.WriteStreamToBlocks(MS, "All Minerals");
+					// An empty stream means the list was not written, so the stored list stays.
+					if (MS.Length > 0)
+						ECData.WriteStreamToBlocks(MS, "All Minerals");
 				}
 			} // End try
 			catch (Exception exc)

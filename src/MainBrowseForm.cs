@@ -20,7 +20,7 @@ namespace MineralSearch
         internal const string MessageBoxTitle = "Mineral Search";
 
         private string DataFilePathUser = @"C:\MineralSearchUserData\";
-        private const string DataFilePathProgram = @"C:\MinSearchProgramData\";
+        private static readonly string DataFilePathProgram = Utility.LocalPath(@"C:\MinSearchProgramData\");
 
         private bool DemoVersion = true;
         internal const string BadErrorString = "There was an unexpected error:\r\n\r\nPlease report this error message to Technical Support and report exactly what events happened immediately before this error. We need to know exactly which button was pressed, which window was open, et cetera, in order to reproduce (exactly) the problem for evaluation. Thank you.\r\n\r\n";
@@ -616,7 +616,7 @@ namespace MineralSearch
             try
             {
                 string UserDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                int xxx = UserDir.IndexOf("\\Documents");
+                int xxx = UserDir.IndexOf(System.IO.Path.DirectorySeparatorChar + "Documents");
 
                 // Only cuts when "\Documents" is found after the first character. If it is not
                 // found, the whole Personal path is used as the base.
@@ -635,11 +635,11 @@ namespace MineralSearch
                             MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return @"C:\MineralSearchUserData\";
                 }
-                if (UserDir[UserDir.Length - 1] != '\\')
+                if (UserDir[UserDir.Length - 1] != System.IO.Path.DirectorySeparatorChar)
                 {
-                    UserDir = UserDir + "\\";
+                    UserDir = UserDir + System.IO.Path.DirectorySeparatorChar;
                 }
-                UserDir = UserDir + @"MineralSearch4\";
+                UserDir = UserDir + "MineralSearch4" + System.IO.Path.DirectorySeparatorChar;
                 return UserDir;
             }
             catch (Exception ex)
@@ -661,7 +661,7 @@ namespace MineralSearch
                 ShowStatus2("Copying new install data files.");
                 // Get the base data file and image files.
 
-                string ProgFolder = Application.StartupPath + "\\";
+                string ProgFolder = Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
 
                 CopyBasicDataFiles(ProgFolder, DataFilePathUser);
                 

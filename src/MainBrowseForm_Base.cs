@@ -705,7 +705,7 @@ namespace MineralSearch
         {
             // Every import file is read from this fixed folder.
             String ErrorString = "";
-            String BasePath = @"c:\MinSearchImages\";
+            String BasePath = Utility.LocalPath(@"c:\MinSearchImages\");
 
             // A missing Pat.txt cancels silently, with no message. Each of the other missing files
             // shows its own message.
@@ -757,7 +757,7 @@ namespace MineralSearch
                 return;
             }
 
-            String BasePath = @"c:\MinSearchImages\";
+            String BasePath = Utility.LocalPath(@"c:\MinSearchImages\");
 
 
             if (!MineralList.ImportFromTimsTextFile(BasePath + "Pat.txt"))
@@ -779,7 +779,8 @@ namespace MineralSearch
                     // The minerals are saved under the block name "All Minerals", the same name
                     // ReadAllData looks for.
                     MineralList.WriteToMemStream2(MinMemStream);
-                    ECData.WriteStreamToBlocks(MinMemStream, "All Minerals");
+                    if (MinMemStream.Length > 0)
+                        ECData.WriteStreamToBlocks(MinMemStream, "All Minerals");
                 }
             }
             catch (Exception er)

@@ -200,7 +200,7 @@ namespace MineralSearch {
 		//------------------------------------------------
 		internal bool ImportCaptions() {
 			ImageCapDictionary = new Dictionary<string, string>();
-			string ResPath = "c:\\MinSearchImages\\";
+			string ResPath = Utility.LocalPath("c:\\MinSearchImages\\");
 			try {
 				using (StreamReader file = new StreamReader(ResPath + "Captions.txt")) {
 					string Lines;

@@ -6,6 +6,15 @@ namespace MineralSearch
 static class Utility
 {
 //
+//A drive-letter folder stays as it is on Windows; elsewhere it is the same folder under the
+//user's home, with '/' separators.
+internal static string LocalPath(string WindowsPath)
+{
+  if (System.IO.Path.DirectorySeparatorChar == '\\') return WindowsPath;
+  return Environment.GetFolderPath(Environment.SpecialFolder.Personal) + WindowsPath.Substring(2).Replace('\\', '/');
+}
+
+//
 //Converts an unknown input string to a safe UTF-8 string
 //Note that 55296 to 57343 are special chars not in UCS-2
 
