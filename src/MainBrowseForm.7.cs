@@ -132,7 +132,16 @@ namespace MineralSearch {
         }
 
         internal string GetCurrentServerIP() {
+            if (Config.GetValue("server ip") != "")
+                return Config.GetValue("server ip");
             return "203.0.113.10";
+        }
+
+        internal int GetCurrentServerPort() {
+            int Port;
+            if (int.TryParse(Config.GetValue("server port"), out Port))
+                return Port;
+            return 4461;
         }
 
         internal void StartRegistration() {
