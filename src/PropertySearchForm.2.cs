@@ -264,6 +264,10 @@ namespace MineralSearch
 		{
 			StreakGreenPictureBox.Image = StreakGreenActiveBitmap;
 		}
+		private void StreakGreenPictureBox_MouseLeave (object sender, System.EventArgs e)
+		{
+			StreakGreenPictureBox.Image = StreakGreenPassiveBitmap;
+		}
 		private void StreakWhitePictureBox_MouseEnter (object sender, System.EventArgs e)
 		{
 			StreakWhitePictureBox.Image = StreakWhiteActiveBitmap;

@@ -476,6 +476,7 @@ namespace MineralSearch
             this.ChemElementDataGridView.ScrollBars = ScrollBars.Vertical;
             this.ChemElementDataGridView.CellDoubleClick += new DataGridViewCellEventHandler(ChemElementDataGridView_CellDoubleClick);
             this.ChemElementDataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ChemElementDataGridView_CellClick);
+            this.ChemElementDataGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ChemElementGridViewKeyDown);
             this.ChemName.ReadOnly = true;
             this.ChemSymbol.ReadOnly = true;
 

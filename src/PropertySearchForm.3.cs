@@ -439,8 +439,7 @@ namespace MineralSearch
         /// </summary>
         private void SetUserNotesSearchCriteria()
         {
-            // Empty or whitespace-only notes set the spec to null. The criteria box is not changed
-            // in that case.
+            // Empty or whitespace-only notes set the spec to null and empty the criteria box.
             if (UserNotesTextBox.Text.Trim() != "")
             {
                 string ctnn = UserNotesTextBox.Text.Trim();
@@ -458,6 +457,7 @@ namespace MineralSearch
             else
             {
                 SearchSpec.UserNotes = null;
+                CritNotesTextBox.Text = "";
             }
         }
 
@@ -494,6 +494,7 @@ namespace MineralSearch
             else
             {
                 SearchSpec.Locale = null;
+                CritLocaleTextBox.Text = "";
             }
         }
 

@@ -325,6 +325,7 @@ namespace MineralSearch
 				xx = xx.Trim();
 				if (xx == "")
 				{
+					CritCondTextBox.Text = "";
 					return;
 				}
 				

@@ -381,6 +381,7 @@ namespace MineralSearch
 			StreakGreenPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
 			StreakGreenPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			StreakGreenPictureBox.TabStop = false;
+			StreakGreenPictureBox.MouseLeave += new EventHandler(StreakGreenPictureBox_MouseLeave);
 			StreakGreenPictureBox.Click += new EventHandler(StreakGreenPictureBox_Click);
 			StreakGreenPictureBox.MouseEnter += new EventHandler(StreakGreenPictureBox_MouseEnter);
 			StreakBrownPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
