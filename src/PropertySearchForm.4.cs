@@ -333,6 +333,32 @@ namespace MineralSearch
 
 
 		/// <summary>
+		/// SetGroupSearchSpec never reads this parent box, so a click sets its six boxes to its
+		/// own new state.
+		/// </summary>
+		private void GroupSulfidesEtcCheckBox_Click(object sender, System.EventArgs e)
+		{
+			if(GroupSulfidesEtcCheckBox.Checked == true)
+			{
+				GroupSulfidesEtcCheckBox.Checked = false;
+			}
+			else
+			{
+				GroupSulfidesEtcCheckBox.Checked = true;
+			}
+
+			GroupAntimonideCheckBox.Checked = GroupSulfidesEtcCheckBox.Checked;
+			GroupArsenideCheckBox.Checked = GroupSulfidesEtcCheckBox.Checked;
+			GroupBismuthideCheckBox.Checked = GroupSulfidesEtcCheckBox.Checked;
+			GroupSelenideCheckBox.Checked = GroupSulfidesEtcCheckBox.Checked;
+			GroupSulfideCheckBox.Checked = GroupSulfidesEtcCheckBox.Checked;
+			GroupTellurideCheckBox.Checked = GroupSulfidesEtcCheckBox.Checked;
+
+			SetGroupSearchCriteria();					// set text box with text info as we clicked
+		}
+
+
+		/// <summary>
 		/// Ticking arsenate, phosphate or vanadate also ticks GroupPhosphatesEtcCheckBox. Unticking
 		/// leaves the parent box as it is.
 		/// </summary>
@@ -385,6 +411,29 @@ namespace MineralSearch
 			SetGroupSearchCriteria();					// set text box with text info as we clicked
 		
 		}	// end of subgroup vanad....
+
+
+		/// <summary>
+		/// SetGroupSearchSpec never reads this parent box, so a click sets arsenate, phosphate and
+		/// vanadate to its own new state.
+		/// </summary>
+		private void GroupPhosphatesEtcCheckBox_Click(object sender, System.EventArgs e)
+		{
+			if(GroupPhosphatesEtcCheckBox.Checked == true)
+			{
+				GroupPhosphatesEtcCheckBox.Checked = false;
+			}
+			else
+			{
+				GroupPhosphatesEtcCheckBox.Checked = true;
+			}
+
+			GroupArsenateCheckBox.Checked = GroupPhosphatesEtcCheckBox.Checked;
+			GroupPhosphateCheckbox.Checked = GroupPhosphatesEtcCheckBox.Checked;
+			GroupVanadateCheckBox.Checked = GroupPhosphatesEtcCheckBox.Checked;
+
+			SetGroupSearchCriteria();					// set text box with text info as we clicked
+		}
 
 
 
@@ -542,6 +591,24 @@ namespace MineralSearch
 			SetGroupSearchCriteria();					// set text box with text info as we clicked
 		
 		}	// end of subgroup silicate all others
+
+
+		/// <summary>
+		/// The subgroup boxes keep their state; they count only while Silicate is checked.
+		/// </summary>
+		private void GroupSilicateCheckBox_Click(object sender, System.EventArgs e)
+		{
+			if(GroupSilicateCheckBox.Checked == true)
+			{
+				GroupSilicateCheckBox.Checked = false;
+			}
+			else
+			{
+				GroupSilicateCheckBox.Checked = true;
+			}
+
+			SetGroupSearchCriteria();					// set text box with text info as we clicked
+		}
 
 
 		private void GroupSulfosaltCheckBox_Click(object sender, System.EventArgs e)
@@ -1312,6 +1379,27 @@ namespace MineralSearch
 			// An empty CrystalSystem string means no crystal-system restriction.
 			SearchSpec.CrystalSystem = "";
 			CritSystemTextBox.Text = "";
+		}
+
+
+		private void GroupClearButton_Click(object sender, System.EventArgs e)
+		{
+			// Every group and subgroup box sits in one of the panels on the group tab.
+			foreach(Control GroupPanel in GroupTabPage.Controls)
+			{
+				foreach(Control Box in GroupPanel.Controls)
+				{
+					if(Box is CheckBox)
+					{
+						((CheckBox)Box).Checked = false;
+					}
+				}
+			}
+
+			// Null groups and subgroups mean no group restriction.
+			SearchSpec.Groups = null;
+			SearchSpec.Subgroups = null;
+			CritGroupTextBox.Text = "";
 		}
 
 

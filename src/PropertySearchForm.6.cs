@@ -551,6 +551,14 @@ namespace MineralSearch
 		{
 			LocaleComboBox.Select();
 		}
+		/// <summary>
+		/// A change of tab needs no work of its own: the tab control handles focus (when focus goes
+		/// into the locale or user notes page, its Enter handler selects its box), DrawOnTab paints
+		/// every tab alike, and the Alt shortcuts test each page's Visible when the key comes.
+		/// </summary>
+		private void MainTabControl_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+		{
+		}
 		private void closeToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			CloseButton_Click(sender, e);
@@ -760,6 +768,130 @@ namespace MineralSearch
 
 				ChemicalElementAddButton_Click(sender, e);
 			}
+		}
+
+		/// <summary>
+		/// One row per element, name in cell 0 and symbol in cell 1, sorted by name. The names and
+		/// symbols are the periodic table's own list: AddChemData only fills ChemSymbols, so it
+		/// runs here on a bare PeriodicTableForm object that no constructor ran on. No window or
+		/// control is built, and the object is kept out of finalization, which would dispose it.
+		/// </summary>
+		private void AddChemicalElementsToList()
+		{
+			PeriodicTableForm Table = (PeriodicTableForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PeriodicTableForm));
+			GC.SuppressFinalize(Table);
+			typeof(PeriodicTableForm).GetMethod("AddChemData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Table, null);
+			ChemRectangle[] Elements = (ChemRectangle[])typeof(PeriodicTableForm).GetField("ChemSymbols", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Table);
+
+			// In name order a typed name finds its own row before a longer name that starts the same.
+			Array.Sort(Elements, (a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase));
+			foreach (ChemRectangle Element in Elements)
+			{
+				ChemElementDataGridView.Rows.Add(Element.Name, Element.Symbol);
+			}
+		}
+
+		/// <summary>
+		/// A click on a row shows that element in the name and symbol boxes.
+		/// </summary>
+		private void ChemElementDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			// A click on a header has row index -1.
+			if (e.RowIndex < 0)
+			{
+				return;
+			}
+
+			ChemicalElementTextBox.Text = (string)ChemElementDataGridView.Rows[e.RowIndex].Cells[0].Value;
+			ChemicalSymbolTextBox.Text = (string)ChemElementDataGridView.Rows[e.RowIndex].Cells[1].Value;
+		}
+
+		private void ChemElementDataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			ChemElementDataGridView_CellClick(sender, e);
+			ChemicalElementAddButton_Click(sender, e);
+		}
+
+		/// <summary>
+		/// Adds the element selected in the grid, once. The list shows the symbols as "Fe, S",
+		/// which the summary copies, and the search needs every one of them in a mineral's formula.
+		/// </summary>
+		private void ChemicalElementAddButton_Click(object sender, EventArgs e)
+		{
+			// Nothing is selected when the typed name or symbol matches no element.
+			if (ChemElementDataGridView.CurrentRow == null)
+			{
+				return;
+			}
+
+			string Symbol = (string)ChemElementDataGridView.CurrentRow.Cells[1].Value;
+			if (SearchSpec.ChemFormula != null && Array.IndexOf(SearchSpec.ChemFormula, Symbol) >= 0)
+			{
+				return;
+			}
+
+			if (ChemicalElementAddedTextBox.Text.Length == 0)
+			{
+				ChemicalElementAddedTextBox.Text = Symbol;
+			}
+			else
+			{
+				ChemicalElementAddedTextBox.Text += ", " + Symbol;
+			}
+
+			SearchSpec.ChemFormula = ChemicalElementAddedTextBox.Text.Split(new string[] { ", " }, StringSplitOptions.None);
+		}
+
+		private void ClearChemicalButton_Click(object sender, EventArgs e)
+		{
+			ChemicalElementAddedTextBox.Text = "";
+			SearchSpec.ChemFormula = null;
+		}
+
+		/// <summary>
+		/// Typing a name selects the first element whose name starts with it, so the row is found
+		/// while the name is still being typed. Typing a symbol selects the element with exactly
+		/// that symbol. Case is ignored; with no match nothing stays selected.
+		/// </summary>
+		private void ChemicalElementTextBox_TextChanged(object sender, EventArgs e)
+		{
+			SelectChemElementRow(0, ChemicalElementTextBox.Text.Trim());
+		}
+
+		private void ChemicalSymbolTextBox_TextChanged(object sender, EventArgs e)
+		{
+			SelectChemElementRow(1, ChemicalSymbolTextBox.Text.Trim());
+		}
+
+		private void SelectChemElementRow(int Column, string Typed)
+		{
+			foreach (DataGridViewRow Row in ChemElementDataGridView.Rows)
+			{
+				string CellText = (string)Row.Cells[Column].Value;
+				if (Typed.Length > 0 && (Column == 0 ? CellText.StartsWith(Typed, StringComparison.OrdinalIgnoreCase) : CellText.Equals(Typed, StringComparison.OrdinalIgnoreCase)))
+				{
+					ChemElementDataGridView.CurrentCell = Row.Cells[0];
+					return;
+				}
+			}
+
+			ChemElementDataGridView.CurrentCell = null;
+		}
+
+		/// <summary>
+		/// Enter in the name or symbol box adds the selected element, like the Add button.
+		/// </summary>
+		private void ChemicalElementTextBox_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				ChemicalElementAddButton_Click(sender, e);
+			}
+		}
+
+		private void ChemicalSymbolTextBox_KeyDown(object sender, KeyEventArgs e)
+		{
+			ChemicalElementTextBox_KeyDown(sender, e);
 		}
 	}
 }

@@ -592,5 +592,115 @@ namespace MineralSearch
 
             ResumeLayoutAllComponents();
         }
+
+        /// <summary>
+        /// Creates what no Setup method makes: the guide timer, the print pair, the top button bar,
+        /// the Find Minerals panel with the database choice, and the menus. SetupAllComponents
+        /// then adds the two panels and the menu strip to the form, docked in that order under the
+        /// menus, sets their fonts and colours, and builds the tabs and the summary panel. The
+        /// buttons have no images (this form has no resources), so they show their text.
+        /// </summary>
+        void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            GuideTimer = new Timer(components);
+            printDocument1 = new System.Drawing.Printing.PrintDocument();
+            printDialog1 = new PrintDialog();
+            TopPanel = new Panel();
+            CloseButton = new Button();
+            PrintButton = new Button();
+            ClearSearchButton = new Button();
+            CalculatorButton = new Button();
+            GlossaryButton = new Button();
+            ShowHelpButton = new Button();
+            DoSearchPanel = new Panel();
+            DatabaseLabel = new Label();
+            ActivateCommonRadioButton = new RadioButton();
+            ActivateAllRadioButton = new RadioButton();
+            ActivateGemRadioButton = new RadioButton();
+            FindMineralsButton = new Button();
+            menuStrip1 = new MenuStrip();
+
+            GuideTimer.Tick += GuideTimer_Tick;
+            printDialog1.Document = printDocument1;
+            printDialog1.UseEXDialog = true;
+            printDocument1.PrintPage += printDocument1_PrintPage;
+
+            // TopPanel: the button bar under the menus.
+            TopPanel.BorderStyle = BorderStyle.FixedSingle;
+            TopPanel.Controls.AddRange(new Control[] { CloseButton, PrintButton, ClearSearchButton, CalculatorButton, GlossaryButton, ShowHelpButton });
+            TopPanel.Dock = DockStyle.Top;
+            TopPanel.Size = new Size(794, 32);
+            CloseButton.Bounds = new Rectangle(2, 2, 56, 24);
+            CloseButton.Text = "Close";
+            CloseButton.Click += CloseButton_Click;
+            PrintButton.Bounds = new Rectangle(62, 2, 56, 24);
+            PrintButton.Text = "Print";
+            PrintButton.Click += PrintButton_Click;
+            ClearSearchButton.Bounds = new Rectangle(122, 2, 96, 24);
+            ClearSearchButton.Text = "Clear Search";
+            ClearSearchButton.Click += ClearSearchButton_Click;
+            CalculatorButton.Bounds = new Rectangle(222, 2, 80, 24);
+            CalculatorButton.Text = "Calculator";
+            CalculatorButton.Click += CalculatorButton_Click;
+            GlossaryButton.Bounds = new Rectangle(306, 2, 72, 24);
+            GlossaryButton.Text = "Glossary";
+            GlossaryButton.Click += GlossaryButton_Click;
+            ShowHelpButton.Bounds = new Rectangle(382, 2, 56, 24);
+            ShowHelpButton.Text = "Help";
+            ShowHelpButton.Click += ShowHelpButton_Click;
+            foreach (Control TopButton in TopPanel.Controls)
+                TopButton.Cursor = Cursors.Hand;
+
+            // DoSearchPanel: docked under the top bar beside the summary panel, so its database
+            // choice and Find Minerals button sit at the top right of the tabs.
+            DoSearchPanel.Controls.AddRange(new Control[] { DatabaseLabel, ActivateCommonRadioButton, ActivateAllRadioButton, ActivateGemRadioButton, FindMineralsButton });
+            DoSearchPanel.Dock = DockStyle.Top;
+            DoSearchPanel.Size = new Size(622, 36);
+            DoSearchPanel.TabIndex = 2;
+            DatabaseLabel.AutoSize = true;
+            DatabaseLabel.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Pixel);
+            DatabaseLabel.Location = new Point(192, 10);
+            DatabaseLabel.Text = "Database:";
+            ActivateCommonRadioButton.Bounds = new Rectangle(270, 8, 90, 22);
+            ActivateCommonRadioButton.Checked = true;
+            ActivateCommonRadioButton.Text = "Common";
+            ActivateAllRadioButton.Bounds = new Rectangle(364, 8, 48, 22);
+            ActivateAllRadioButton.Text = "All";
+            ActivateGemRadioButton.Bounds = new Rectangle(416, 8, 60, 22);
+            ActivateGemRadioButton.Text = "Gem";
+            FindMineralsButton.Bounds = new Rectangle(482, 4, 130, 28);
+            FindMineralsButton.Cursor = Cursors.Hand;
+            FindMineralsButton.Text = "Find Minerals";
+            FindMineralsButton.UseVisualStyleBackColor = true;
+            FindMineralsButton.Click += FindMineralsButton_Click;
+
+            // menuStrip1: each item calls the handler of the button that does the same.
+            printToolStripMenuItem = new ToolStripMenuItem("&Print", null, printToolStripMenuItem_Click);
+            closeToolStripMenuItem = new ToolStripMenuItem("&Close", null, closeToolStripMenuItem_Click);
+            fileToolStripMenuItem = new ToolStripMenuItem("&File", null, printToolStripMenuItem, closeToolStripMenuItem);
+            calculatorToolStripMenuItem = new ToolStripMenuItem("&Calculator", null, calculatorToolStripMenuItem_Click);
+            glossaryToolStripMenuItem = new ToolStripMenuItem("&Glossary", null, glossaryToolStripMenuItem_Click);
+            periodicTableToolStripMenuItem = new ToolStripMenuItem("&Periodic Table", null, periodicTableToolStripMenuItem_Click);
+            toolsToolStripMenuItem = new ToolStripMenuItem("&Tools", null, calculatorToolStripMenuItem, glossaryToolStripMenuItem, periodicTableToolStripMenuItem);
+            clearSearchToolStripMenuItem1 = new ToolStripMenuItem("&Clear Search", null, clearSearchToolStripMenuItem1_Click);
+            findMineralsToolStripMenuItem1 = new ToolStripMenuItem("&Find Minerals", null, findMineralsToolStripMenuItem1_Click);
+            searchToolStripMenuItem = new ToolStripMenuItem("&Search", null, clearSearchToolStripMenuItem1, findMineralsToolStripMenuItem1);
+            commonToolStripMenuItem = new ToolStripMenuItem("&Common", null, commonToolStripMenuItem_Click);
+            allToolStripMenuItem = new ToolStripMenuItem("&All", null, allToolStripMenuItem_Click);
+            gemToolStripMenuItem = new ToolStripMenuItem("&Gem", null, gemToolStripMenuItem_Click);
+            databaseToolStripMenuItem = new ToolStripMenuItem("&Database", null, commonToolStripMenuItem, allToolStripMenuItem, gemToolStripMenuItem);
+            helpToolStripMenuItem = new ToolStripMenuItem("&Help", null, helpToolStripMenuItem_Click);
+            menuStrip1.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, toolsToolStripMenuItem, searchToolStripMenuItem, databaseToolStripMenuItem, helpToolStripMenuItem });
+
+            // PropertySearchForm: the tabs fill what the menus, the two top panels and the
+            // 172-pixel summary panel on the right leave.
+            ClientSize = new Size(794, 552);
+            MainMenuStrip = menuStrip1;
+            Name = "PropertySearchForm";
+            Text = "Property Search";
+            KeyDown += PropertySearchForm_KeyDown;
+            Shown += PropertySearchForm_Shown;
+        }
     }
 }
