@@ -241,6 +241,7 @@ namespace MineralSearch
                 string KeyWord;
                 string Definition;
                 GDictionary.Clear();
+                WordsListBox.Items.Clear();
                 MemStream.Seek(0, SeekOrigin.Begin);
                 UTF8Encoding AsUtf8 = new UTF8Encoding();
                 // Disposing the reader also closes MemStream, so the caller cannot use the stream
