@@ -25,7 +25,7 @@ namespace MineralSearch
 		/// Top of the separate lanthanide row. The actinides sit one RowHeight lower.
 		/// </summary>
 		private int OddRow = 310;
-		private ChemRectangle[] ChemSymbols;
+		internal ChemRectangle[] ChemSymbols;
 		private ToolTip ToolTip1;
 		private Color VelvovexYellow;
 		private Color VelvovexGreenish;

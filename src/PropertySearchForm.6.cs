@@ -771,23 +771,19 @@ namespace MineralSearch
 		}
 
 		/// <summary>
-		/// One row per element, name in cell 0 and symbol in cell 1, sorted by name. The names and
-		/// symbols are the periodic table's own list: AddChemData only fills ChemSymbols, so it
-		/// runs here on a bare PeriodicTableForm object that no constructor ran on. No window or
-		/// control is built, and the object is kept out of finalization, which would dispose it.
+		/// One row per element, name in cell 0 and symbol in cell 1, from the periodic table's own
+		/// list, in name order, so a typed name finds its own row before a longer name that starts
+		/// the same.
 		/// </summary>
 		private void AddChemicalElementsToList()
 		{
-			PeriodicTableForm Table = (PeriodicTableForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PeriodicTableForm));
-			GC.SuppressFinalize(Table);
-			typeof(PeriodicTableForm).GetMethod("AddChemData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Table, null);
-			ChemRectangle[] Elements = (ChemRectangle[])typeof(PeriodicTableForm).GetField("ChemSymbols", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Table);
-
-			// In name order a typed name finds its own row before a longer name that starts the same.
-			Array.Sort(Elements, (a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase));
-			foreach (ChemRectangle Element in Elements)
+			using (PeriodicTableForm Table = new PeriodicTableForm())
 			{
-				ChemElementDataGridView.Rows.Add(Element.Name, Element.Symbol);
+				Array.Sort(Table.ChemSymbols, (a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase));
+				foreach (ChemRectangle Element in Table.ChemSymbols)
+				{
+					ChemElementDataGridView.Rows.Add(Element.Name, Element.Symbol);
+				}
 			}
 		}
 
