@@ -55,21 +55,6 @@ namespace MineralSearch.Tests
             return Ui.Run(() => Enumerable.Range(1, 18).Select(n => Ui.Field<Label>(main, "Picture" + n + "TopLabel").Text).Where(t => t != "").ToArray());
         }
 
-        /// <summary>Mono's message box buttons carry no DialogResult, so Ui.Answers can pick only the
-        /// first button; this clicks the named button of the next message box. It posts itself until
-        /// the box shows, and while posts are waiting Mono fires no timer, so Ui never sees the box.</summary>
-        static void ClickInNextMessageBox(string button)
-        {
-            Action poll = null;
-            poll = () =>
-            {
-                Form box = Ui.OpenForms().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                if (box == null) Ui.Post(poll);
-                else Raise(Ui.Field<Button[]>(box, "buttons").First(b => b != null && b.Text == button), "OnClick", EventArgs.Empty);
-            };
-            Ui.Post(poll);
-        }
-
         static readonly string[] Summary = { "CritSGTextBox", "CritHardTextBox", "CritCondTextBox", "CritRITextBox", "CritBiReTextBox",
             "CritDispTextBox", "CritColorTextBox", "CritStreakTextBox", "CritLusterTextBox", "CritSystemTextBox", "CritFormulaTextBox",
             "CritGroupTextBox", "CritTestTextBox", "CritLocaleTextBox", "CritNotesTextBox" };
@@ -200,7 +185,7 @@ namespace MineralSearch.Tests
             Type(form, "SpecGravTextBox", "22");
             Click(form, "FindMineralsButton");
             bool open = Ui.Run(() => form.Visible);
-            ClickInNextMessageBox("No");
+            Ui.Answers.Enqueue(DialogResult.No);
             Click(form, "FindMineralsButton");
             Ui.Settle();
             bool closed = !Ui.Run(() => form.Visible);

@@ -66,8 +66,9 @@ namespace MineralSearch.Tests
                 {
                     Messages.Add((string)text.GetValue(f));
                     Button[] buttons = (Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : buttons[0].DialogResult;
-                    buttons.First(b => b != null && b.DialogResult == answer).PerformClick();
+                    // Mono's message box buttons carry their answer in their text only.
+                    string answer = Answers.Count > 0 ? Answers.Dequeue().ToString() : buttons[0].Text.Replace("&", "");
+                    buttons.First(b => b != null && b.Text.Replace("&", "") == answer).PerformClick();
                     continue;
                 }
                 Dialogs.Add(f.GetType().Name);
