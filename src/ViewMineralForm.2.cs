@@ -338,7 +338,8 @@ namespace MineralSearch
             // it will be as if, the first one in the list was simply
             // deleted from the list database in memory, it will not
             // be deleted from the file, but from the search only
-            BrowseForm.RemoveMineralFromSearch(DisplayIndex);
+            // RemoveMineralFromSearch takes a slot on the browse page and adds the page start.
+            BrowseForm.RemoveMineralFromSearch(DisplayIndex - BrowseForm.DisplayStartAt);
             // adjust the index if it is at the end
             if (DisplayIndex >= BrowseForm.MineralList.SearchIndexLast)
             {
