@@ -495,22 +495,22 @@ namespace MineralSearch
             if (OriginalMineral.Name != "")
             {
                 // Is our current mineral in editing?
-                if (OriginalMineral.Name != S)
+                if (OriginalMineral.Name.ToLower() != S.ToLower())
                 {
                     // The user has changed the name of the mineral being edited.
-                    // Update the current mineral while it still exists by its old name.
-                    UpdateData2();
+                    // Save it under the new name; UpdateData2 reloads OriginalMineral by that name.
+                    string OldName = OriginalMineral.Name;
+                    if (!UpdateData2()) return false;
                     // Remove it from anywhere it already exists
-                    BrowseForm.MineralList.RemoveUserAddedByName(OriginalMineral.Name);
+                    BrowseForm.MineralList.RemoveUserAddedByName(OldName);
                     BrowseForm.SaveMinerals2();
                     return true;
                 }
             }
 
 
-            UpdateData2(); // Does its own check for blank S and updates the index number and 
+            return UpdateData2(); // Does its own check for blank S and updates the index number and 
                            // name to match the current content of the Mineral Name Box.
-            return true;
         }
 
         private void SaveButton_Click(object sender, EventArgs e)
