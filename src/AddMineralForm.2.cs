@@ -698,7 +698,7 @@ namespace MineralSearch
                 {
                     MessageBox.Show("Refractive Index Max was an invalid number.", "Mineral Search", MessageBoxButtons.OK);
                     RefractMaxTextBox.Focus();
-                    TempMineral.RefractMax = -1;
+                    return false;
                 }
             }
 
