@@ -624,6 +624,7 @@ namespace MineralSearch
 
             this.DeleteImageMenuItem.Visible = false;
             this.editCaptionToolStripMenuItem.Visible = false;
+            this.ViewImageMenuItem.Visible = false;
             this.MainPictureBox.Visible = false;
             this.NoPictureLabel.Visible = true;
             this.PictureLeftButton.Visible = false;
@@ -738,6 +739,7 @@ namespace MineralSearch
                 this.MainPictureBox.Image = BackgroundImage;
                 this.MainPictureBox.Visible = true;
                 this.NoPictureLabel.Visible = false;
+                this.ViewImageMenuItem.Visible = true;
             }
             catch (Exception ES)
             {
