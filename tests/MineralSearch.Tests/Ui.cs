@@ -58,6 +58,8 @@ namespace MineralSearch.Tests
 
         static void Answer()
         {
+            // A form kept for reuse (the glossary) is answered again when it shows again.
+            Seen.RemoveWhere(f => !f.Visible);
             foreach (Form f in OpenForms())
             {
                 if (!f.Modal || !f.Visible || !Seen.Add(f)) continue;
