@@ -53,8 +53,6 @@ namespace MineralSearch
                 {
                 byte[] All = Convert.FromBase64String( CipherText );
                 int CipherLength = All.Length - 16 - 32;
-                if( CipherLength < 16 )
-                    return "";
                 using( Aes AESAlg = Aes.Create() )
                 using( HMACSHA256 Mac = new HMACSHA256( MacKey ) )
                     {

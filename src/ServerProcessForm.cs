@@ -37,7 +37,6 @@ namespace MineralSearch
             WInfo.ServerPort = this.BrowseForm.GetCurrentServerPort();
             WInfo.StationName = this.BrowseForm.RegRN.GetStationName();
             WInfo.RegPass = this.BrowseForm.RegRN.GetRegPass();
-            WInfo.VersionNumber = int.Parse(MainBrowseForm.VersionNumber.Replace(".", ""));
             WInfo.MachineName = Environment.MachineName;
             this.SendReg = new SendSetRegistration(WInfo);
             this.Busy = true;
