@@ -445,7 +445,7 @@ namespace MineralSearch
         {
             if (ImageNumbers == null) return -1;
             // Removing the last slot only clears it. Otherwise every later entry shifts down one
-            // place, and the final slot keeps its old value.
+            // place, and the final slot is cleared.
             if ((Index + 1) >= ImageArraySize)      //  Special case of the last index
             {
                 ImageNumbers[Index] = -1;
@@ -454,6 +454,7 @@ namespace MineralSearch
             {
                 for (int i = Index; (i + 1) < ImageArraySize; ++i)
                     ImageNumbers[i] = ImageNumbers[i + 1];
+                ImageNumbers[ImageArraySize - 1] = -1;
             }
  
             //  This could be the last image
