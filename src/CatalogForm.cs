@@ -643,6 +643,7 @@ namespace MineralSearch
 			WhereAcquiredTextBox.Text = Cat.WhereAcquired;
 			//
 			//
+			this.CurrentImageIndex = 0;
 			if (Cat.ImageNumbers != null)
 				{
 				// A record with an image array always opens on slot 0.
@@ -1204,6 +1205,7 @@ namespace MineralSearch
 			//
 			MainForm.ECData.WriteImageToData(OpenFileDialog1.FileName, ImageName);
 			// Shows the slot just filled, not slot 0.
+			CurrentImageIndex = ImgIndex;
 			ShowImageFromIndex(ImgIndex);
 			this.MainForm.PlaySound(this.MainForm.getProgramPath() + "\\Photo.wav");
 			//
