@@ -925,6 +925,7 @@ namespace MineralSearch
 			SaveDataToDatabase();
 			//
 			CatList.SearchByCurrentSpec();
+			CatList.SortByNames();
 			// The deleted record may have been the last match, so DisplayIndex is pulled back into
 			// the shorter list; an empty list leaves it at 0 and the form cleared.
 			if (DisplayIndex >= CatList.SearchIndexLast)
