@@ -2803,7 +2803,9 @@ namespace MineralSearch
 			// DateAcquiredTextBox
 			// 
 			DateAcquiredTextBox.TabIndex = 1;
-			DateAcquiredTextBox.Leave += new EventHandler(DateAcquiredTextBox_Leave);
+			// Checked once the focus has moved on, so the message and the Focus call in the handler
+			// do not start another Leave while the focus change is still under way.
+			DateAcquiredTextBox.Leave += (s, e) => BeginInvoke(new EventHandler(DateAcquiredTextBox_Leave), s, e);
 			// 
 			// DateAquiredLabel
 			// 

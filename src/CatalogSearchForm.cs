@@ -1064,8 +1064,9 @@ namespace MineralSearch
             this.ValueMaxPanel.Controls.Add(this.ValueMaxTextBox);
             this.ValueMaxPanel.Controls.Add(this.ValueMaxLabel);
             // Leave checks are wired only for the cost, value and date boxes. The other fields get
-            // no check when focus leaves them.
-            this.ValueMaxTextBox.Leave += new System.EventHandler(this.ValueMaxTextBox_Leave);
+            // no check when focus leaves them. The cost and value checks run once the focus has
+            // moved on, so their message and Focus call do not start another Leave.
+            this.ValueMaxTextBox.Leave += (s, e) => BeginInvoke(new System.EventHandler(this.ValueMaxTextBox_Leave), s, e);
             // 
             // ValueMaxLabel
             // 
@@ -1077,7 +1078,7 @@ namespace MineralSearch
             this.ValueMinPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ValueMinPanel.Controls.Add(this.ValueMinTextBox);
             this.ValueMinPanel.Controls.Add(this.ValueMinLabel);
-            this.ValueMinTextBox.Leave += new System.EventHandler(this.ValueMinTextBox_Leave);
+            this.ValueMinTextBox.Leave += (s, e) => BeginInvoke(new System.EventHandler(this.ValueMinTextBox_Leave), s, e);
             // 
             // ValueMinLabel
             // 
@@ -1101,7 +1102,7 @@ namespace MineralSearch
             this.CostMaxPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.CostMaxPanel.Controls.Add(this.CostMaxTextBox);
             this.CostMaxPanel.Controls.Add(this.CostMaxLabel);
-            this.CostMaxTextBox.Leave += new System.EventHandler(this.CostMaxTextBox_Leave);
+            this.CostMaxTextBox.Leave += (s, e) => BeginInvoke(new System.EventHandler(this.CostMaxTextBox_Leave), s, e);
             // 
             // CostMaxLabel
             // 
@@ -1113,7 +1114,7 @@ namespace MineralSearch
             this.CostMinPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.CostMinPanel.Controls.Add(this.CostMinTextBox);
             this.CostMinPanel.Controls.Add(this.CostMinLabel);
-            this.CostMinTextBox.Leave += new System.EventHandler(this.CostMinTextBox_Leave);
+            this.CostMinTextBox.Leave += (s, e) => BeginInvoke(new System.EventHandler(this.CostMinTextBox_Leave), s, e);
             // 
             // CostMinLabel
             // 
