@@ -1,0 +1,455 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MineralSearch.Tests
+{
+    /// <summary>
+    /// The specimen catalog, opened from the main window's Tools menu as a user opens it.
+    /// </summary>
+    public class CatalogTests
+    {
+        // Mineral, specimen, ID, cost, value, date acquired; typed in this order, not in name order.
+        static readonly string[] Quartz = { "Quartz", "Amethyst", "Q1", "12.50", "20", "5/21/1997" };
+        static readonly string[] Calcite = { "Calcite", "Dogtooth", "C2", "30", "45", "3/15/2005" };
+        static readonly string[] Fluorite = { "Fluorite", "Cubes", "F3", "75", "100", "7/4/2010" };
+        static readonly string[] Azurite = { "Azurite", "Rosette", "A4", "40", "60", "1/1/1992" };
+        static readonly string[] Pyrite = { "Pyrite", "Cube", "P5", "15", "25", "11/30/2018" };
+        static readonly string[][] Five = { Quartz, Calcite, Fluorite, Azurite, Pyrite };
+
+        /// <summary>Answers the modal forms the catalog opens; the catalog itself stays open.</summary>
+        static Func<Form, bool> Handle;
+
+        [Fact]
+        public void NewRecordsAreStoredWhenTheUserMovesOnAndComeBackAfterARestart()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Quartz, Calcite);
+            Ui.Close(cat);
+            Ui.Close(main);
+
+            main = Ui.StartMain(false);
+            cat = OpenCatalog(main);
+            string[] shown = Ui.Run(() => new[] { Text(cat, "StatusLabel"), Text(cat, "MineralNameTextBox"),
+                Text(cat, "IDNumberTextBox"), Text(cat, "CostTextBox"), Text(cat, "ValueTextBox"), Text(cat, "DateAcquiredTextBox") });
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { "Catalog No: 1 out of 2", "Calcite", "C2", "$30.00", "$45.00", "3/15/2005" }, shown);
+        }
+
+        [Fact]
+        public void BadDatesAreRefusedWithTheirMessageAndCostsAreShownAsMoney()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Type(cat, "Beryl", "Aquamarine", "B1", "abc", "1234.5", "13/1/2000");
+            Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
+            Ui.Run(() => Ui.Field<Control>(cat, "DateAcquiredTextBox").Text = "5/5/1850");
+            Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
+            int storedWithBadDate = Stored(main);
+            string kept = Ui.Run(() => Text(cat, "MineralNameTextBox"));
+            Ui.Call(cat, "CostTextBox_Leave", null, EventArgs.Empty);
+            Ui.Call(cat, "ValueTextBox_Leave", null, EventArgs.Empty);
+            string[] money = Ui.Run(() => new[] { Text(cat, "CostTextBox"), Text(cat, "ValueTextBox") });
+            Ui.Run(() => Ui.Field<Control>(cat, "DateAcquiredTextBox").Text = "5/5/2000");
+            Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
+            int stored = Stored(main);
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] {
+                "The month was an invalid number. The date should be entered as Month/Day/Year (mm/dd/yyyy).",
+                "The Year was an invalid number. The date should be entered as Month/Day/Year (mm/dd/yyyy)." }, Ui.Messages.ToArray());
+            Assert.Equal(0, storedWithBadDate);
+            Assert.Equal("Beryl", kept);
+            Assert.Equal(new[] { "$0.00", "$1,234.50" }, money);
+            Assert.Equal(1, stored);
+        }
+
+        [Fact]
+        public void TheSixthRecordInDemoModeGetsTheFiveEntryMessageAndIsNotStored()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Five);
+            Enter(cat, new[] { "Beryl", "Aquamarine", "B6", "10", "10", "5/5/2000" });
+            int stored = Stored(main);
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { "The unregistered version of Mineral Search only allows 5 catalog entries to be added." }, Ui.Messages.ToArray());
+            Assert.Equal(5, stored);
+        }
+
+        [Fact]
+        public void TheButtonsKeysAndLettersMoveThroughTheRecordsInNameOrder()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Five);
+            string[] seen = {
+                Step(cat, "HomeButton_Click"), Step(cat, "NextButton_Click"), Step(cat, "NextButton_Click"),
+                Step(cat, "PreviousButton_Click"), Step(cat, "EndButton_Click"),
+                Step(cat, "CatalogForm_KeyDown", new KeyEventArgs(Keys.Control | Keys.Home)),
+                Step(cat, "CatalogForm_KeyDown", new KeyEventArgs(Keys.Control | Keys.End)),
+                Step(cat, "LetterPButton_Click"), Step(cat, "LetterZButton_Click") };
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { "Azurite 1", "Calcite 2", "Fluorite 3", "Calcite 2", "Quartz 5", "Azurite 1", "Quartz 5", "Pyrite 4", "Pyrite 4" }, seen);
+            Assert.Equal(new[] { "No mineral starting with the letter Z exists in the current list of minerals selected and/or for which you searched." }, Ui.Messages.ToArray());
+        }
+
+        [Fact]
+        public void DeleteRemovesTheRecordAndShowsTheNextOneInNameOrder()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Five);
+            Step(cat, "LetterPButton_Click");
+            string[] seen = { Step(cat, "DeleteButton_Click"), Ui.Run(() => Text(cat, "StatusLabel")), Step(cat, "HomeButton_Click") };
+            int stored = Stored(main);
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { "Quartz 4", "Catalog No: 4 out of 4", "Azurite 1" }, seen);
+            Assert.Equal(4, stored);
+        }
+
+        [Fact]
+        public void PicturesAreAddedPagedZoomedAndTheOneShownIsDeleted()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Quartz);
+            Step(cat, "HomeButton_Click");
+            AddPicture(cat, Color.Red);
+            AddPicture(cat, Color.Blue);
+            Color[] shown = { ShownColor(cat), Paged(cat, "PictureRightButton_Click"), Paged(cat, "PictureLeftButton_Click") };
+            int before = Ui.Dialogs.Count;
+            bool arrows = Ui.Run(() => Ui.Field<Control>(cat, "PictureRightButton").Visible);
+            Ui.Call(cat, "MainPictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Ui.Call(cat, "ViewImageMenuItem_Click", null, EventArgs.Empty);
+            DeleteImage(cat);
+            Color left = ShownColor(cat);
+            Step(cat, "HomeButton_Click");
+            int[] kept = Ui.Run(() => Ui.Field<Catalog>(cat, "CurrentCat").ImageNumbers.Where(n => n >= 0).ToArray());
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { Color.Blue, Color.Red, Color.Blue }, shown);
+            Assert.True(arrows);
+            Assert.Equal(new[] { "PictureViewerForm", "PictureViewerForm" }, Ui.Dialogs.Skip(before).ToArray());
+            Assert.Equal(Color.Red, left);
+            Assert.Equal(new[] { 1 }, kept);
+        }
+
+        [Fact]
+        public void DeleteImageRemovesThePictureShownAfterAnAddAndAfterMovingToAnotherRecord()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Quartz, Calcite);
+            Step(cat, "HomeButton_Click");
+            AddPicture(cat, Color.Red);
+            AddPicture(cat, Color.Blue);
+            DeleteImage(cat);
+            Color afterAdd = ShownColor(cat);
+            Step(cat, "NextButton_Click");
+            AddPicture(cat, Color.Green);
+            AddPicture(cat, Color.Yellow);
+            Step(cat, "PreviousButton_Click");
+            DeleteImage(cat);
+            int[] calcite = Ui.Run(() => Ui.Field<Catalog>(cat, "CurrentCat").ImageNumbers);
+            Color afterMove = ShownColor(cat);
+            CloseAll(cat, main);
+
+            Assert.Equal(Color.Red, afterAdd);
+            Assert.Null(calcite);
+            Assert.Equal(Color.Empty, afterMove);
+        }
+
+        [Fact]
+        public void DeletingAnImageFromAFullRecordClearsTheLastSlot()
+        {
+            Catalog full = new Catalog();
+            for (int n = 1; n <= 10; n++) full.AddImage(n);
+
+            int shown = full.DeleteImageAt(0);
+
+            Assert.Equal(0, shown);
+            Assert.Equal(new[] { 2, 3, 4, 5, 6, 7, 8, 9, 10, -1 }, full.ImageNumbers);
+        }
+
+        [Fact]
+        public void SearchNarrowsTheRecordsSaysWhenNothingMatchesAndViewAllClearsIt()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Five);
+            string[] seen = {
+                Search(cat, "MineralNameTextBox", "quartz, calcite"),
+                Search(cat, "CostMinTextBox", "20", "CostMaxTextBox", "80", "DateAcquiredMinTextBox", "1/1/2000"),
+                Step(cat, "NextButton_Click"),
+                Search(cat, "SizeTextBox", "zzz"),
+                Search(cat, "IDNumberTextBox", "q", "ValueMaxTextBox", "30"),
+                Step(cat, "ViewAllButton_Click") };
+            string status = Ui.Run(() => Text(cat, "StatusLabel"));
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { "Calcite 1", "Calcite 1", "Fluorite 2", "Azurite 1", "Quartz 1", "Azurite 1" }, seen);
+            Assert.Equal(new[] { "Nothing was found to match your search." }, Ui.Messages.ToArray());
+            Assert.Equal("Catalog No: 1 out of 5", status);
+        }
+
+        [Fact]
+        public void BrowseShowsTheRecordsWithTheirPicturesAndReturnsToTheOneClicked()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Quartz, Calcite, Fluorite, Azurite);
+            Step(cat, "HomeButton_Click");
+            AddPicture(cat, Color.Green);
+            Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
+            Enter(cat, Pyrite);
+            string[] grid = null;
+            bool[] pictures = null;
+            Handle = f =>
+            {
+                if (!(f is CatalogBrowseForm)) return false;
+                Direct(f, "LetterQButton_Click");
+                Direct(f, "NextButton_Click");
+                grid = Enumerable.Range(1, 6).Select(i => Text(f, "TopLabel" + i) + "/" + Text(f, "BottomLabel" + i)).ToArray();
+                pictures = new[] { Ui.Field<Control>(f, "PictureBox1").Visible, Ui.Field<Control>(f, "NoImageLabel2").Visible };
+                Direct(f, "PictureBox5Click");
+                return true;
+            };
+            Ui.Call(cat, "BrowseButton_Click", null, EventArgs.Empty);
+            string back = Ui.Run(() => Text(cat, "MineralNameTextBox") + " " + Text(cat, "StatusLabel"));
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] { "Azurite/Rosette", "Calcite/Dogtooth", "Fluorite/Cubes", "Pyrite/Cube", "Quartz/Amethyst", "/" }, grid);
+            Assert.Equal(new[] { true, true }, pictures);
+            Assert.Equal("Quartz Catalog No: 5 out of 5", back);
+        }
+
+        [Fact]
+        public void SumsTotalTheCostAndValueOfTheCurrentRecords()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Five);
+            Ui.Call(cat, "SumCostButton_Click", null, EventArgs.Empty);
+            Ui.Call(cat, "sumCollectionByValueToolStripMenuItem_Click", null, EventArgs.Empty);
+            Search(cat, "MineralNameTextBox", "quartz, calcite");
+            Ui.Call(cat, "sumCollectonByCostToolStripMenuItem_Click", null, EventArgs.Empty);
+            Handle = f => f is CatalogBrowseForm && Later(f, () => { Direct(f, "ValueSumButton_Click"); f.Close(); });
+            Ui.Call(cat, "BrowseButton_Click", null, EventArgs.Empty);
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] {
+                "The total cost of the selected minerals is: $173.", "The total value of the selected minerals is: $250.",
+                "The total cost of the selected minerals is: $43.", "The total value of the selected minerals is: $65." }, Ui.Messages.ToArray());
+        }
+
+        [Fact]
+        public void ExportWritesTheChosenFieldsOfEveryRecordToATabSeparatedFile()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, Quartz, Calcite);
+            string file = Path.Combine(Ui.Home, "catalog export.txt");
+            if (File.Exists(file)) File.Delete(file);
+            Handle = f =>
+            {
+                if (f is CatalogExportForm)
+                {
+                    ((CheckBox)Ui.Field<Control>(f, "LocalityCheckBox")).Checked = false;
+                    ((CheckBox)Ui.Field<Control>(f, "CostCheckBox")).Checked = true;
+                    ((CheckBox)Ui.Field<Control>(f, "DateAcquiredCheckBox")).Checked = true;
+                    return Later(f, () => Direct(f, "ExportButton_Click"));
+                }
+                return ChooseFile(f, file);
+            };
+            Ui.Call(cat, "ExportButton_Click", null, EventArgs.Empty);
+            CloseAll(cat, main);
+
+            Assert.Equal(new[] {
+                "Mineral Name\tSpecimen Name\tID\tCost\tDate Acquired\t",
+                "Quartz\tAmethyst\tQ1\t12.50\t5/21/1997\t",
+                "Calcite\tDogtooth\tC2\t30.00\t3/15/2005\t" }, File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void SampleShowsItsPictureHelpOpensTheGuideAndZoomResizesTheWindow()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            bool picture = false;
+            Handle = f => { if (f is CatalogSampleForm) picture = Ui.Field<Control>(f, "MainPictureBox") is PictureBox p && p.Image != null; return false; };
+            Ui.Call(cat, "SampleButton_Click", null, EventArgs.Empty);
+            Ui.Call(cat, "CatHelpButton_Click", null, EventArgs.Empty);
+            int width = Ui.Run(() => cat.Width);
+            Ui.Call(cat, "ZoomNenuPlus_Click", null, EventArgs.Empty);
+            int zoomed = Ui.Run(() => cat.Width);
+            Ui.Call(cat, "ZoomNenuMinus_Click", null, EventArgs.Empty);
+            int back = Ui.Run(() => cat.Width);
+            CloseAll(cat, main);
+
+            Assert.True(picture);
+            Assert.Equal(new[] { "CatalogSampleForm", "GuideForm" }, Ui.Dialogs.ToArray());
+            Assert.InRange(zoomed, width * 105 / 100 - 1, width * 105 / 100 + 1);
+            Assert.True(back < zoomed);
+        }
+
+        /// <summary>Opens the catalog from the main window's Tools menu and leaves it open.</summary>
+        static CatalogForm OpenCatalog(MainBrowseForm main)
+        {
+            CatalogForm cat = null;
+            Handle = null;
+            Ui.OnDialog = f =>
+            {
+                if (f is CatalogForm && cat == null) { cat = (CatalogForm)f; return true; }
+                return Handle != null && Handle(f);
+            };
+            Ui.Post(() => Direct(main, "catalogMineralsToolStripMenuItem_Click"));
+            for (int i = 0; i < 200 && cat == null; i++) Thread.Sleep(50);
+            Assert.NotNull(cat);
+            Ui.Messages.Clear();
+            Ui.Dialogs.Clear();
+            return cat;
+        }
+
+        static void CloseAll(CatalogForm cat, MainBrowseForm main)
+        {
+            Handle = null;
+            Ui.Close(cat);
+            Ui.Close(main);
+        }
+
+        /// <summary>Types the fields of a record into the catalog screen.</summary>
+        static void Type(CatalogForm cat, params string[] record)
+        {
+            string[] boxes = { "MineralNameTextBox", "SpecimenNameTextBox", "IDNumberTextBox", "CostTextBox", "ValueTextBox", "DateAcquiredTextBox" };
+            Ui.Run(() => { for (int i = 0; i < boxes.Length; i++) Ui.Field<Control>(cat, boxes[i]).Text = record[i]; });
+        }
+
+        /// <summary>Types each record and moves on with New Record, which stores it.</summary>
+        static void Enter(CatalogForm cat, params string[][] records)
+        {
+            foreach (string[] record in records)
+            {
+                Type(cat, record);
+                Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Runs a navigation handler and returns the record shown and its place.</summary>
+        static string Step(CatalogForm cat, string handler, EventArgs args = null)
+        {
+            Ui.Call(cat, handler, null, args ?? EventArgs.Empty);
+            return Ui.Run(() => Text(cat, "MineralNameTextBox") + " " + (Ui.Field<int>(cat, "DisplayIndex") + 1));
+        }
+
+        /// <summary>Runs a search with the given boxes filled and returns the record shown first.</summary>
+        static string Search(CatalogForm cat, params string[] boxesAndTexts)
+        {
+            Handle = f =>
+            {
+                if (!(f is CatalogSearchForm)) return false;
+                for (int i = 0; i < boxesAndTexts.Length; i += 2) Ui.Field<Control>(f, boxesAndTexts[i]).Text = boxesAndTexts[i + 1];
+                Direct(f, "SearchButton_Click");
+                return true;
+            };
+            return Step(cat, "SearchButton_Click");
+        }
+
+        /// <summary>Adds a one-colour picture through the program's file dialog.</summary>
+        static void AddPicture(CatalogForm cat, Color colour)
+        {
+            string folder = Path.Combine(Ui.Home, "pictures");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, colour.Name + ".jpg");
+            using (Bitmap picture = new Bitmap(64, 48))
+            {
+                using (Graphics g = Graphics.FromImage(picture)) g.Clear(colour);
+                picture.Save(file, ImageFormat.Jpeg);
+            }
+            Handle = f => ChooseFile(f, file);
+            Ui.Call(cat, "AddPicLabel_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Types a file name into the open or save dialog and accepts it.</summary>
+        static bool ChooseFile(Form dialog, string file)
+        {
+            if (dialog.GetType().Name != "DialogForm") return false;
+            Control[] controls = dialog.Controls.Cast<Control>().ToArray();
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            Button accept = controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+            dialog.BeginInvoke((MethodInvoker)(() =>
+            {
+                accept.PerformClick();
+                // The file dialog shows the same form each time; Ui answers a form only once.
+                ((HashSet<Form>)typeof(Ui).GetField("Seen", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove(dialog);
+            }));
+            return true;
+        }
+
+        /// <summary>Runs work after the modal form's answer has returned, so a dialog it opens is
+        /// answered too.</summary>
+        static bool Later(Form form, Action work)
+        {
+            form.BeginInvoke(work);
+            return true;
+        }
+
+        /// <summary>"Delete Image" from the picture's menu; its question gets its first button, Yes.</summary>
+        static void DeleteImage(CatalogForm cat)
+        {
+            Ui.Call(cat, "DeleteImageMenuItem_Click", null, EventArgs.Empty);
+        }
+
+        static Color Paged(CatalogForm cat, string arrow)
+        {
+            Ui.Call(cat, arrow, null, EventArgs.Empty);
+            return ShownColor(cat);
+        }
+
+        /// <summary>The colour of the catalog picture shown, as one of the test colours, or Empty.</summary>
+        static Color ShownColor(CatalogForm cat)
+        {
+            return Ui.Run(() =>
+            {
+                Image shown = ((PictureBox)Ui.Field<Control>(cat, "MainPictureBox")).Image;
+                if (shown == null) return Color.Empty;
+                using (Bitmap b = new Bitmap(shown))
+                {
+                    Color c = b.GetPixel(b.Width / 2, b.Height / 2);
+                    return new[] { Color.Red, Color.Blue, Color.Green, Color.Yellow }
+                        .OrderBy(t => Math.Abs(t.R - c.R) + Math.Abs(t.G - c.G) + Math.Abs(t.B - c.B)).First();
+                }
+            });
+        }
+
+        /// <summary>The number of records in the store's "Catalog" block, as the program reads it.</summary>
+        static int Stored(MainBrowseForm main)
+        {
+            return Ui.Run(() => new CatalogList(main).GetCatListCount());
+        }
+
+        static string Text(Control form, string name)
+        {
+            return Ui.Field<Control>(form, name).Text;
+        }
+
+        /// <summary>Calls a handler directly, for code already on the UI thread.</summary>
+        static void Direct(object target, string method)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
