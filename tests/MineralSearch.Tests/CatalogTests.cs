@@ -30,9 +30,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void NewRecordsAreStoredWhenTheUserMovesOnAndComeBackAfterARestart()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Quartz, Calcite);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Quartz, Calcite);
             Ui.Close(cat);
             Ui.Close(main);
 
@@ -48,8 +46,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void BadDatesAreRefusedWithTheirMessageAndCostsAreShownAsMoney()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main);
             Type(cat, "Beryl", "Aquamarine", "B1", "abc", "1234.5", "13/1/2000");
             Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
             Ui.Run(() => Ui.Field<Control>(cat, "DateAcquiredTextBox").Text = "5/5/1850");
@@ -76,9 +73,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void TheSixthRecordInDemoModeGetsTheFiveEntryMessageAndIsNotStored()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Five);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Five);
             Enter(cat, new[] { "Beryl", "Aquamarine", "B6", "10", "10", "5/5/2000" });
             int stored = Stored(main);
             CloseAll(cat, main);
@@ -90,9 +85,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void TheButtonsKeysAndLettersMoveThroughTheRecordsInNameOrder()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Five);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Five);
             string[] seen = {
                 Step(cat, "HomeButton_Click"), Step(cat, "NextButton_Click"), Step(cat, "NextButton_Click"),
                 Step(cat, "PreviousButton_Click"), Step(cat, "EndButton_Click"),
@@ -108,9 +101,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void DeleteRemovesTheRecordAndShowsTheNextOneInNameOrder()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Five);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Five);
             Step(cat, "LetterPButton_Click");
             string[] seen = { Step(cat, "DeleteButton_Click"), Ui.Run(() => Text(cat, "StatusLabel")), Step(cat, "HomeButton_Click") };
             int stored = Stored(main);
@@ -123,9 +114,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void PicturesAreAddedPagedZoomedAndTheOneShownIsDeleted()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Quartz);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Quartz);
             Step(cat, "HomeButton_Click");
             AddPicture(cat, Color.Red);
             AddPicture(cat, Color.Blue);
@@ -150,9 +139,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void DeleteImageRemovesThePictureShownAfterAnAddAndAfterMovingToAnotherRecord()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Quartz, Calcite);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Quartz, Calcite);
             Step(cat, "HomeButton_Click");
             AddPicture(cat, Color.Red);
             AddPicture(cat, Color.Blue);
@@ -187,9 +174,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void SearchNarrowsTheRecordsSaysWhenNothingMatchesAndViewAllClearsIt()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Five);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Five);
             string[] seen = {
                 Search(cat, "MineralNameTextBox", "quartz, calcite"),
                 Search(cat, "CostMinTextBox", "20", "CostMaxTextBox", "80", "DateAcquiredMinTextBox", "1/1/2000"),
@@ -208,9 +193,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void BrowseShowsTheRecordsWithTheirPicturesAndReturnsToTheOneClicked()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Quartz, Calcite, Fluorite, Azurite);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Quartz, Calcite, Fluorite, Azurite);
             Step(cat, "HomeButton_Click");
             AddPicture(cat, Color.Green);
             Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
@@ -239,9 +222,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void SumsTotalTheCostAndValueOfTheCurrentRecords()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Five);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Five);
             Ui.Call(cat, "SumCostButton_Click", null, EventArgs.Empty);
             Ui.Call(cat, "sumCollectionByValueToolStripMenuItem_Click", null, EventArgs.Empty);
             Search(cat, "MineralNameTextBox", "quartz, calcite");
@@ -258,9 +239,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void ExportWritesTheChosenFieldsOfEveryRecordToATabSeparatedFile()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
-            Enter(cat, Quartz, Calcite);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main, Quartz, Calcite);
             string file = Path.Combine(Ui.Home, "catalog export.txt");
             if (File.Exists(file)) File.Delete(file);
             Handle = f =>
@@ -286,8 +265,7 @@ namespace MineralSearch.Tests
         [Fact]
         public void SampleShowsItsPictureHelpOpensTheGuideAndZoomResizesTheWindow()
         {
-            MainBrowseForm main = Ui.StartMain();
-            CatalogForm cat = OpenCatalog(main);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main);
             bool picture = false;
             Handle = f => { if (f is CatalogSampleForm) picture = Ui.Field<Control>(f, "MainPictureBox") is PictureBox p && p.Image != null; return false; };
             Ui.Call(cat, "SampleButton_Click", null, EventArgs.Empty);
@@ -305,6 +283,17 @@ namespace MineralSearch.Tests
             Assert.True(back < zoomed);
         }
 
+        /// <summary>Starts the program as a new user, opens the catalog and enters the records.</summary>
+        static CatalogForm StartCatalog(out MainBrowseForm main, params string[][] records)
+        {
+            main = Ui.StartMain();
+            CatalogForm cat = OpenCatalog(main);
+            Enter(cat, records);
+            Ui.Messages.Clear();
+            Ui.Dialogs.Clear();
+            return cat;
+        }
+
         /// <summary>Opens the catalog from the main window's Tools menu and leaves it open.</summary>
         static CatalogForm OpenCatalog(MainBrowseForm main)
         {
@@ -318,8 +307,6 @@ namespace MineralSearch.Tests
             Ui.Post(() => Direct(main, "catalogMineralsToolStripMenuItem_Click"));
             for (int i = 0; i < 200 && cat == null; i++) Thread.Sleep(50);
             Assert.NotNull(cat);
-            Ui.Messages.Clear();
-            Ui.Dialogs.Clear();
             return cat;
         }
 
