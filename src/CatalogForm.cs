@@ -643,6 +643,7 @@ namespace MineralSearch
 			WhereAcquiredTextBox.Text = Cat.WhereAcquired;
 			//
 			//
+			this.CurrentImageIndex = 0;
 			if (Cat.ImageNumbers != null)
 				{
 				// A record with an image array always opens on slot 0.
@@ -924,6 +925,7 @@ namespace MineralSearch
 			SaveDataToDatabase();
 			//
 			CatList.SearchByCurrentSpec();
+			CatList.SortByNames();
 			// The deleted record may have been the last match, so DisplayIndex is pulled back into
 			// the shorter list; an empty list leaves it at 0 and the form cleared.
 			if (DisplayIndex >= CatList.SearchIndexLast)
@@ -1204,6 +1206,7 @@ namespace MineralSearch
 			//
 			MainForm.ECData.WriteImageToData(OpenFileDialog1.FileName, ImageName);
 			// Shows the slot just filled, not slot 0.
+			CurrentImageIndex = ImgIndex;
 			ShowImageFromIndex(ImgIndex);
 			this.MainForm.PlaySound(this.MainForm.getProgramPath() + "\\Photo.wav");
 			//
@@ -2800,7 +2803,9 @@ namespace MineralSearch
 			// DateAcquiredTextBox
 			// 
 			DateAcquiredTextBox.TabIndex = 1;
-			DateAcquiredTextBox.Leave += new EventHandler(DateAcquiredTextBox_Leave);
+			// Checked once the focus has moved on, so the message and the Focus call in the handler
+			// do not start another Leave while the focus change is still under way.
+			DateAcquiredTextBox.Leave += (s, e) => BeginInvoke(new EventHandler(DateAcquiredTextBox_Leave), s, e);
 			// 
 			// DateAquiredLabel
 			// 
