@@ -826,6 +826,9 @@ namespace MineralSearch
             {
                 //This should work like double clicking the exe in files explorer.
                 MyProcess.StartInfo.FileName = FileName;
+                // Elsewhere than Windows no shell opens a document, so it goes to the desktop's opener.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT && !FileName.EndsWith(".exe"))
+                    MyProcess.StartInfo = new ProcessStartInfo("xdg-open", "\"" + FileName.Replace('\\', '/') + "\"");
                 MyProcess.StartInfo.Verb = "";
                 MyProcess.StartInfo.CreateNoWindow = false;
                 // With ErrorDialog off, a launch failure is not shown by Windows. It surfaces as
