@@ -3227,6 +3227,7 @@ namespace MineralSearch
             //to the front and refresh it before capturing it as the printed image.
             this.BringToFront();
             this.Refresh();
+            Application.DoEvents();
             // The capture must come after Refresh and before Print, because PrintPage draws the
             // saved ScreenImage, not the live form.
             CaptureScreen();

@@ -3179,6 +3179,7 @@ namespace MineralSearch
 			// Brings the form to the front and repaints it so the screen capture shows this form
 			// and not the print dialog or another window.
 			this.Refresh();
+			Application.DoEvents();
 
 
 

@@ -68,6 +68,7 @@ private void PrintButton_Click(object sender, EventArgs e)
    // repainted after the print dialog closes, or remains of that dialog end up in the printout.
    this.BringToFront();
    Refresh();
+   Application.DoEvents();
 
    CaptureScreen();
    // This must be set before Print so that the page bounds read in PrintPage are landscape.

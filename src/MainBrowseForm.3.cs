@@ -1069,6 +1069,7 @@ namespace MineralSearch
             // otherwise still cover it.
             this.BringToFront();
             this.Refresh();
+            Application.DoEvents();
             CaptureScreen();
             printDocument1.DefaultPageSettings.Landscape = true;
             printDocument1.Print();

@@ -441,6 +441,7 @@ namespace MineralSearch {
 			// closed is no longer covering it. The capture copies whatever pixels are on screen
 			// over the form's area, including any other window still on top.
 			this.Refresh();
+			Application.DoEvents();
 			// Capture the screen.
 			CaptureScreen();
 			// Print the document.
