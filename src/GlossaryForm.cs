@@ -93,7 +93,9 @@ namespace MineralSearch
         private void CloseButton_Click(object sender, EventArgs e)
         {
             // Hiding instead of closing keeps this form and its loaded dictionary alive for the
-            // next time it is shown.
+            // next time it is shown. The DialogResult ends ShowDialog as a close does; under Mono a
+            // Hide alone ends it but leaves the windows behind it disabled.
+            DialogResult = DialogResult.Cancel;
             Hide();
         }
 
@@ -406,6 +408,7 @@ namespace MineralSearch
 
         private void CloseButton2_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.Cancel;
             Hide();
         }
 
