@@ -402,7 +402,7 @@ namespace MineralSearch
 			ChemSymbols[ind].Name = "Iron";
 			ChemSymbols[ind].State = "Solid";
 			ChemSymbols[ind].AtomicNumber = 26;
-			ChemSymbols[ind].AtomicWeight = 55.548;
+			ChemSymbols[ind].AtomicWeight = 55.847;
 			ChemSymbols[ind].Left = FirstColumn + (7 * ColumnWidth);
 			ChemSymbols[ind].Top = FirstRow + (3 * RowHeight);
 			ChemSymbols[ind].Width = ColumnWidth;
