@@ -628,6 +628,8 @@ namespace MineralSearch
             this.DatabaseGuidePanel.ForeColor = Color.Black;
             this.DatabaseGuideLabel.Text = "Select which database to use in searching for a mineral name.";
             this.OtherMatchesListBox.BackColor = VelvovexYellow;
+            // Mono passes the group box's white text on to the list; Windows lists keep black.
+            this.OtherMatchesListBox.ForeColor = Color.Black;
 
             this.CloseButton.FlatAppearance.BorderSize = 0;
             this.ListNamesButton.FlatAppearance.BorderSize = 0;
