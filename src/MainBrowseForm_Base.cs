@@ -1001,18 +1001,12 @@ namespace MineralSearch
         /// </summary>
         internal void SetToSortByName()
         {
-            CurrentSortBy = 'N';
-            MineralList.SortByName();
-            DisplayStartAt = 0;
-            DisplayMinerals();
+            sortByNameToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
         internal void SetToSortByDana()
         {
-            CurrentSortBy = 'D';
-            MineralList.SortByDanaNumber();
-            DisplayStartAt = 0;
-            DisplayMinerals();
+            sortByDanaNumberToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
         #endregion
