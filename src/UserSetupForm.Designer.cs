@@ -816,7 +816,7 @@ namespace MineralSearch
             this.SaveButton.Cursor = System.Windows.Forms.Cursors.Hand;
             this.SaveButton.Location = new System.Drawing.Point(8, 412);
             this.SaveButton.Name = "SaveButton";
-            this.SaveButton.Size = new System.Drawing.Size(122, 23);
+            this.SaveButton.Size = new System.Drawing.Size(122, 25);
             this.SaveButton.TabIndex = 5;
             this.SaveButton.Text = "&Save and Close";
             this.SaveButton.UseVisualStyleBackColor = true;
@@ -828,7 +828,7 @@ namespace MineralSearch
             this.ThisCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.ThisCancelButton.Location = new System.Drawing.Point(140, 412);
             this.ThisCancelButton.Name = "ThisCancelButton";
-            this.ThisCancelButton.Size = new System.Drawing.Size(68, 23);
+            this.ThisCancelButton.Size = new System.Drawing.Size(68, 25);
             this.ThisCancelButton.TabIndex = 6;
             this.ThisCancelButton.Text = "Cance&l";
             this.ThisCancelButton.UseVisualStyleBackColor = true;
