@@ -375,8 +375,7 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main = Ui.StartMain();
             SearchHardness(main, "7");
-            // In Mono's Yes/No message box the No button is the box's cancel button; Yes carries no result.
-            Ui.Answers.Enqueue(DialogResult.Cancel);
+            Ui.Answers.Enqueue(DialogResult.No);
             Menu(main, "closeToolStripMenuItem");
             Ui.Settle();
             string asked = Ui.Messages.Last();
