@@ -376,12 +376,7 @@ namespace MineralSearch.Tests
             Control[] controls = dialog.Controls.Cast<Control>().ToArray();
             controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             Button accept = controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
-            dialog.BeginInvoke((MethodInvoker)(() =>
-            {
-                accept.PerformClick();
-                // The file dialog shows the same form each time; Ui answers a form only once.
-                ((HashSet<Form>)typeof(Ui).GetField("Seen", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove(dialog);
-            }));
+            dialog.BeginInvoke((MethodInvoker)accept.PerformClick);
             return true;
         }
 

@@ -11,24 +11,14 @@ namespace MineralSearch.Tests
 {
     public class GlossaryAndTableTests
     {
-        static readonly HashSet<Form> Opened = new HashSet<Form>();
-
         /// <summary>Runs a handler of a window on the UI thread and returns the modal window of type
-        /// T it opens, left open. Ui reports a window only the first time it is shown, and the
-        /// glossary is one window shown again and again, so such a window is found among the open
-        /// forms.</summary>
+        /// T it opens, left open.</summary>
         static T OpenFrom<T>(Form owner, string handler, params object[] args) where T : Form
         {
             T form = null;
             Ui.OnDialog = f => (form = f as T) != null;
             Ui.Post(() => Invoke(owner, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty }));
-            for (int i = 0; i < 100 && form == null; i++)
-            {
-                Thread.Sleep(100);
-                T again = Ui.Run(() => Ui.OpenForms().OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && Opened.Contains(f)));
-                if (again != null) form = again;
-            }
-            Opened.Add(form);
+            for (int i = 0; i < 100 && form == null; i++) Thread.Sleep(100);
             return form;
         }
 

@@ -47,8 +47,7 @@ namespace MineralSearch.Tests
         }
 
         /// <summary>Runs a property search for the hardness from the main window's Search Property
-        /// button, through the property search window's Find Minerals button. The window is kept and
-        /// shown again for each search, which Ui answers only once, so this works it while it is open.</summary>
+        /// button, through the property search window's Find Minerals button, worked while it is open.</summary>
         static void SearchHardness(MainBrowseForm main, string hardness)
         {
             PropertySearchForm form = Ui.Field<PropertySearchForm>(main, "PropSearchForm");

@@ -58,11 +58,10 @@ namespace MineralSearch.Tests
 
         static void Answer()
         {
-            // A form kept for reuse (the glossary) is answered again when it shows again.
-            Seen.RemoveWhere(f => !f.Visible);
             foreach (Form f in OpenForms())
             {
                 if (!f.Modal || !f.Visible || !Seen.Add(f)) continue;
+                f.VisibleChanged += Forget;
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
@@ -76,6 +75,15 @@ namespace MineralSearch.Tests
                 Dialogs.Add(f.GetType().Name);
                 if (OnDialog == null || !OnDialog(f)) f.DialogResult = DialogResult.Cancel;
             }
+        }
+
+        // A form kept for reuse (the glossary, a file dialog) is answered again when it shows again.
+        static void Forget(object sender, EventArgs e)
+        {
+            Form f = (Form)sender;
+            if (f.Visible) return;
+            Seen.Remove(f);
+            f.VisibleChanged -= Forget;
         }
 
         internal static List<Form> OpenForms()
