@@ -25,21 +25,11 @@ namespace MineralSearch.Tests
             return add;
         }
 
-        private static void Type(AddMineralForm add, string box, string text)
-        {
-            Ui.Run(() => Ui.Field<Control>(add, box).Text = text);
-        }
-
         /// <summary>Types a name and leaves the box, as the user tabs on.</summary>
         private static void Name(AddMineralForm add, string name)
         {
-            Type(add, "MineralNameTextBox", name);
+            Ui.Type(add, "MineralNameTextBox", name);
             Ui.Call(add, "MineralNameTextBox_Leave", null, EventArgs.Empty);
-        }
-
-        private static string Text(Control form, string control)
-        {
-            return Ui.Run(() => Ui.Field<Control>(form, control).Text);
         }
 
         private static string[] UserAdded(MainBrowseForm main)
@@ -68,9 +58,9 @@ namespace MineralSearch.Tests
             MainBrowseForm main = Ui.StartMain();
             AddMineralForm add = MineralWindowTests.Open<AddMineralForm>(main, "addANewMineralToolStripMenuItem_Click", null, EventArgs.Empty);
             Name(add, "Testite");
-            Type(add, "SpecGravMinTextBox", "2.5");
+            Ui.Type(add, "SpecGravMinTextBox", "2.5");
             Ui.Call(add, "SpecGravMinTextBox_Leave", null, EventArgs.Empty);
-            Type(add, "FormulaTextBox", "Cu{2}O");
+            Ui.Type(add, "FormulaTextBox", "Cu{2}O");
             bool drawn = MineralWindowTests.FormulaDrawn(add);
             Ui.Call(add, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Settle();
@@ -79,7 +69,7 @@ namespace MineralSearch.Tests
 
             ViewMineralForm view = MineralWindowTests.Open<ViewMineralForm>(main, "Picture" + slot + "PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             add = MineralWindowTests.Open<AddMineralForm>(view, "AddMineralButton_Click", null, EventArgs.Empty);
-            string[] preloaded = { Text(add, "MineralNameTextBox"), Text(add, "SpecGravMinTextBox"), Text(add, "FormulaTextBox") };
+            string[] preloaded = { Ui.Text(add, "MineralNameTextBox"), Ui.Text(add, "SpecGravMinTextBox"), Ui.Text(add, "FormulaTextBox") };
             Ui.Close(add);
             Ui.Close(main);
 
@@ -108,19 +98,19 @@ namespace MineralSearch.Tests
             var seen = new List<string>();
             foreach (string[] c in checks)
             {
-                Type(add, c[0] + "TextBox", c[1]);
+                Ui.Type(add, c[0] + "TextBox", c[1]);
                 Ui.Call(add, c[0] + "TextBox_Leave", null, EventArgs.Empty);
                 seen.Add(Ui.Messages.Last());
-                Type(add, c[0] + "TextBox", c[3]);
+                Ui.Type(add, c[0] + "TextBox", c[3]);
                 Ui.Call(add, c[0] + "TextBox_Leave", null, EventArgs.Empty);
-                seen.Add(Text(add, c[0] + "TextBox"));
+                seen.Add(Ui.Text(add, c[0] + "TextBox"));
             }
             Name(add, "Gold");
-            string builtIn = Ui.Messages.Last() + " '" + Text(add, "MineralNameTextBox") + "'";
+            string builtIn = Ui.Messages.Last() + " '" + Ui.Text(add, "MineralNameTextBox") + "'";
             Name(add, "Emerald");
-            string related = Ui.Messages.Last() + " '" + Text(add, "MineralNameTextBox") + "'";
+            string related = Ui.Messages.Last() + " '" + Ui.Text(add, "MineralNameTextBox") + "'";
             Name(add, "New-ite2");
-            string cleaned = Text(add, "MineralNameTextBox");
+            string cleaned = Ui.Text(add, "MineralNameTextBox");
             Ui.Close(add);
             Ui.Close(main);
 
@@ -136,14 +126,14 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main;
             AddMineralForm add = StartWithTestite(out main);
-            Type(add, "HabitTextBox", "Tiny cubes");
+            Ui.Type(add, "HabitTextBox", "Tiny cubes");
             Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
-            string cleared = Text(add, "MineralNameTextBox");
+            string cleared = Ui.Text(add, "MineralNameTextBox");
             Pick(add, null);
-            string afterCancel = Text(add, "MineralNameTextBox");
+            string afterCancel = Ui.Text(add, "MineralNameTextBox");
             Pick(add, "Testite");
-            string[] loaded = { Text(add, "MineralNameTextBox"), Text(add, "HabitTextBox") };
-            Type(add, "MineralNameTextBox", "Newite");
+            string[] loaded = { Ui.Text(add, "MineralNameTextBox"), Ui.Text(add, "HabitTextBox") };
+            Ui.Type(add, "MineralNameTextBox", "Newite");
             Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
             string[] renamed = UserAdded(main);
             string habit = Ui.Run(() => main.MineralList.GetMineralByName("Newite").Habit);
@@ -171,12 +161,12 @@ namespace MineralSearch.Tests
             AddMineralForm add = StartWithTestite(out main);
             Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
             Pick(add, "Testite");
-            Type(add, "MineralNameTextBox", "TESTITE");
+            Ui.Type(add, "MineralNameTextBox", "TESTITE");
             Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
             string[] caseOnly = UserAdded(main);
             Pick(add, "TESTITE");
             // Typed over without leaving the box, so only the save can refuse the built-in name.
-            Type(add, "MineralNameTextBox", "Gold");
+            Ui.Type(add, "MineralNameTextBox", "Gold");
             Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
             string[] refused = UserAdded(main);
             string refusal = Ui.Messages.Last();
@@ -195,11 +185,11 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main;
             AddMineralForm add = StartWithTestite(out main);
-            Type(add, "RefractMaxTextBox", "1.6x");
+            Ui.Type(add, "RefractMaxTextBox", "1.6x");
             Ui.Call(add, "CloseButton_Click", null, EventArgs.Empty);
             bool open = Ui.Run(() => add.Visible);
             string[] saved = UserAdded(main);
-            Type(add, "MineralNameTextBox", "");
+            Ui.Type(add, "MineralNameTextBox", "");
             Ui.Close(add);
             Ui.Close(main);
 

@@ -28,11 +28,6 @@ namespace MineralSearch.Tests
             target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        static string Text(Form form, string control)
-        {
-            return Ui.Run(() => Ui.Field<Control>(form, control).Text);
-        }
-
         static void Type(GlossaryForm glossary, string text)
         {
             Ui.Run(() => Ui.Field<TextBox>(glossary, "TypeInTextBox").Text = text);
@@ -53,16 +48,16 @@ namespace MineralSearch.Tests
             int all = Words(glossary).Length;
             Type(glossary, "co");
             string[] co = Words(glossary);
-            string coTitle = Text(glossary, "DefinitionTopLabel");
+            string coTitle = Ui.Text(glossary, "DefinitionTopLabel");
             Type(glossary, "cond");
-            string condTitle = Text(glossary, "DefinitionTopLabel");
+            string condTitle = Ui.Text(glossary, "DefinitionTopLabel");
             Type(glossary, "c");
             Ui.Call(glossary, "TypeInTextBox_KeyDown", null, new KeyEventArgs(Keys.Return));
-            string enterTitle = Text(glossary, "DefinitionTopLabel");
+            string enterTitle = Ui.Text(glossary, "DefinitionTopLabel");
             Type(glossary, "co");
             Ui.Run(() => Ui.Field<ListBox>(glossary, "WordsListBox").SelectedIndex = 1);
             Ui.Call(glossary, "WordsListBox_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 5, 20, 0));
-            string[] picked = { Text(glossary, "TypeInTextBox"), Text(glossary, "DefinitionTopLabel") };
+            string[] picked = { Ui.Text(glossary, "TypeInTextBox"), Ui.Text(glossary, "DefinitionTopLabel") };
             Ui.Close(glossary);
             Ui.Close(main);
 
@@ -79,7 +74,7 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main = Ui.StartMain();
             ViewMineralForm view = OpenFrom<ViewMineralForm>(main, "Picture17PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            string mineral = Text(view, "MineralNameLabel").Trim();
+            string mineral = Ui.Text(view, "MineralNameLabel").Trim();
             string[] shown = null;
             Ui.OnDialog = f =>
             {
@@ -106,7 +101,7 @@ namespace MineralSearch.Tests
             string copied = Ui.Run(() => Clipboard.GetText());
             Ui.Run(() => Clipboard.SetText("  Luster\r\n"));
             Ui.Call(glossary, "pasteToolStripMenuItem_Click", null, EventArgs.Empty);
-            string[] pasted = { Text(glossary, "TypeInTextBox"), Text(glossary, "DefinitionTopLabel") };
+            string[] pasted = { Ui.Text(glossary, "TypeInTextBox"), Ui.Text(glossary, "DefinitionTopLabel") };
             Ui.Close(glossary);
             Ui.Close(main);
 

@@ -36,11 +36,6 @@ namespace MineralSearch.Tests
             Ui.Run(() => Fire(main, "OnKeyDown", new KeyEventArgs(keys)));
         }
 
-        static string Text(object form, string control)
-        {
-            return Ui.Run(() => Ui.Field<Control>(form, control).Text);
-        }
-
         static string Ini()
         {
             return File.ReadAllText(Ui.UserFolder + "MineralSearch.ini");
@@ -61,28 +56,23 @@ namespace MineralSearch.Tests
             Ui.OnDialog = null;
         }
 
-        static string[] Shown(MainBrowseForm main)
-        {
-            return Ui.Run(() => Enumerable.Range(1, 18).Select(n => Ui.Field<Label>(main, "Picture" + n + "TopLabel").Text).Where(t => t != "").ToArray());
-        }
-
         [Fact]
         public void PagingButtonsAndKeysMoveThroughPagesOfEighteenTiles()
         {
             MainBrowseForm main = Ui.StartMain();
-            string[] tile = { Text(main, "Picture1TopLabel"), Text(main, "Picture1SGLabel"), Text(main, "Picture1HDLabel") };
+            string[] tile = { Ui.Text(main, "Picture1TopLabel"), Ui.Text(main, "Picture1SGLabel"), Ui.Text(main, "Picture1HDLabel") };
             bool[] pictures = Ui.Run(() => new[] { Ui.Field<Label>(main, "NoImage1Label").Visible, Ui.Field<PictureBox>(main, "Picture1PictureBox").Visible,
                 Ui.Field<Label>(main, "NoImage4Label").Visible, Ui.Field<PictureBox>(main, "Picture4PictureBox").Visible });
             var seen = new List<string>();
             foreach (string button in new[] { "ForwardButton", "HomeButton", "EndButton", "BackButton" })
             {
                 Click(main, button);
-                seen.Add(Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel"));
+                seen.Add(Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel"));
             }
             foreach (Keys key in new[] { Keys.Next, Keys.Prior, Keys.End, Keys.Home, Keys.Control | Keys.Right, Keys.Control | Keys.Left })
             {
                 Key(main, key);
-                seen.Add(Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel"));
+                seen.Add(Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel"));
             }
             Ui.Close(main);
 
@@ -98,9 +88,9 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main = Ui.StartMain();
             Click(main, "LetterBButton");
-            string b = Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel");
+            string b = Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel");
             Click(main, "LetterDButton");
-            string d = Text(main, "GuideLabel");
+            string d = Ui.Text(main, "GuideLabel");
             Ui.Close(main);
 
             Assert.Equal("Common minerals.  Position 3 of 25 Barite", b);
@@ -116,7 +106,7 @@ namespace MineralSearch.Tests
             bool menu = Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "SortContextMenuStrip").Visible);
             Menu(main, "sortByDanaNumberToolStripMenuItem1");
             Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "SortContextMenuStrip").Close());
-            Func<string> now = () => Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel") + " " + Text(main, "DanaNoTextBox") + " " + Text(main, "DanaGroupTextBox");
+            Func<string> now = () => Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel") + " " + Ui.Text(main, "DanaNoTextBox") + " " + Ui.Text(main, "DanaGroupTextBox");
             bool[] bars = Ui.Run(() => new[] { Ui.Field<Panel>(main, "DanaPanel").Visible, Ui.Field<Panel>(main, "BottomLettersPanel").Visible });
             var seen = new List<string> { now() };
             Ui.Run(() => Ui.Field<TextBox>(main, "DanaNoTextBox").Text = "14");
@@ -167,7 +157,7 @@ namespace MineralSearch.Tests
         public void DatabaseRadioButtonsAndMenuFilterTheListAndTheCount()
         {
             MainBrowseForm main = Ui.StartMain();
-            Func<string> now = () => Text(main, "GuideLabel") + " / " + Text(main, "MineralNoHeaderLabel");
+            Func<string> now = () => Ui.Text(main, "GuideLabel") + " / " + Ui.Text(main, "MineralNoHeaderLabel");
             var seen = new List<string>();
             Click(main, "AllDatabaseRadioButton");
             seen.Add(now());
@@ -193,19 +183,19 @@ namespace MineralSearch.Tests
             Func<bool> removable = () => Ui.Run(() => Ui.Field<ToolStripMenuItem>(main, "RemoveMineralMenuItem").Available);
             bool before = removable();
             SearchHardness(main, "7");
-            string[] found = Shown(main);
-            string guide = Text(main, "GuideLabel");
+            string[] found = Ui.Shown(main);
+            string guide = Ui.Text(main, "GuideLabel");
             bool during = removable();
             Ui.Run(() => Fire(Ui.Field<Label>(main, "Picture2TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
             Menu(main, "RemoveMineralMenuItem");
             Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "MineralContextMenuStrip").Close());
-            string[] left = Shown(main);
+            string[] left = Ui.Shown(main);
             Menu(main, "clearSearchToolStripMenuItem");
-            string cleared = Text(main, "GuideLabel");
+            string cleared = Ui.Text(main, "GuideLabel");
             bool after = removable();
             SearchHardness(main, "7");
             Click(main, "ClearSearchButton");
-            string button = Text(main, "GuideLabel");
+            string button = Ui.Text(main, "GuideLabel");
             Ui.Close(main);
 
             Assert.False(before);
@@ -281,10 +271,10 @@ namespace MineralSearch.Tests
             };
             Menu(main, "PreferencesMenuItem1");
             string ini = Ini();
-            string now = Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel") + " " + Text(main, "DanaNoTextBox");
+            string now = Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel") + " " + Ui.Text(main, "DanaNoTextBox");
             Ui.Close(main);
             main = Ui.StartMain(false);
-            string next = Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel") + " " + Text(main, "DanaNoTextBox");
+            string next = Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel") + " " + Ui.Text(main, "DanaNoTextBox");
             bool welcome = Ui.Dialogs.Contains("WelcomeForm");
             Ui.OnDialog = f =>
             {
@@ -295,7 +285,7 @@ namespace MineralSearch.Tests
                 return true;
             };
             Menu(main, "PreferencesMenuItem1");
-            string cancelled = Text(main, "GuideLabel") + " " + Text(main, "Picture1TopLabel") + " " + Text(main, "DanaNoTextBox");
+            string cancelled = Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel") + " " + Ui.Text(main, "DanaNoTextBox");
             string iniAfterCancel = Ini();
             Ui.Close(main);
 
@@ -353,7 +343,7 @@ namespace MineralSearch.Tests
             StatusForm status = main.AllStatForm;
             Ui.Run(() => main.ShowStatusForm());
             bool shown = Ui.Run(() => status.Visible);
-            string lines = Text(status, "MainTextBox");
+            string lines = Ui.Text(status, "MainTextBox");
             Ui.Run(() => status.Close());
             bool hidden = Ui.Run(() => !status.Visible && !status.IsDisposed);
             Ui.Run(() => main.ShowStatusForm());
@@ -379,7 +369,7 @@ namespace MineralSearch.Tests
             Ui.Settle();
             string asked = Ui.Messages.Last();
             bool open = Ui.Run(() => main.Visible && !main.SearchIsShowing);
-            string guide = Text(main, "GuideLabel");
+            string guide = Ui.Text(main, "GuideLabel");
             Menu(main, "closeToolStripMenuItem");
             Ui.Settle();
             bool ended = Ui.Run(() => main.IsDisposed && main.AllStatForm == null);

@@ -40,21 +40,6 @@ namespace MineralSearch.Tests
             Do(Ui.Field<Control>(form, control), "OnClick", EventArgs.Empty);
         }
 
-        static string Text(object form, string control)
-        {
-            return Ui.Run(() => Ui.Field<Control>(form, control).Text);
-        }
-
-        static void Type(object form, string control, string text)
-        {
-            Ui.Run(() => { Ui.Field<Control>(form, control).Text = text; });
-        }
-
-        static string[] Shown(MainBrowseForm main)
-        {
-            return Ui.Run(() => Enumerable.Range(1, 18).Select(n => Ui.Field<Label>(main, "Picture" + n + "TopLabel").Text).Where(t => t != "").ToArray());
-        }
-
         static readonly string[] Summary = { "CritSGTextBox", "CritHardTextBox", "CritCondTextBox", "CritRITextBox", "CritBiReTextBox",
             "CritDispTextBox", "CritColorTextBox", "CritStreakTextBox", "CritLusterTextBox", "CritSystemTextBox", "CritFormulaTextBox",
             "CritGroupTextBox", "CritTestTextBox", "CritLocaleTextBox", "CritNotesTextBox" };
@@ -72,7 +57,7 @@ namespace MineralSearch.Tests
             int tabs = Ui.Run(() => Ui.Field<TabControl>(form, "MainTabControl").TabCount);
             Do(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.C));
             Do(form, "OnKeyDown", new KeyEventArgs(Keys.Alt | Keys.G));
-            string colour = Text(form, "CritColorTextBox");
+            string colour = Ui.Text(form, "CritColorTextBox");
             Do(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.G));
             bool group = Ui.Run(() => Ui.Field<TabControl>(form, "MainTabControl").SelectedTab == Ui.Field<TabPage>(form, "GroupTabPage"));
             Ui.Run(() => Ui.Field<ToolStripMenuItem>(form, "gemToolStripMenuItem").PerformClick());
@@ -103,18 +88,18 @@ namespace MineralSearch.Tests
             PropertySearchForm form = Open(main);
             DataGridView grid = Ui.Field<DataGridView>(form, "ChemElementDataGridView");
             Do(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F));
-            Type(form, "ChemicalElementTextBox", "calc");
+            Ui.Type(form, "ChemicalElementTextBox", "calc");
             Ui.Call(form, "ChemicalElementTextBox_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Type(form, "ChemicalSymbolTextBox", "si");
+            Ui.Type(form, "ChemicalSymbolTextBox", "si");
             Ui.Call(form, "ChemicalElementAddButton_Click", null, EventArgs.Empty);
             int iron = Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Fe").Index);
             Do(grid, "OnCellClick", new DataGridViewCellEventArgs(0, iron));
-            string picked = Text(form, "ChemicalElementTextBox") + " " + Text(form, "ChemicalSymbolTextBox");
+            string picked = Ui.Text(form, "ChemicalElementTextBox") + " " + Ui.Text(form, "ChemicalSymbolTextBox");
             Do(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, iron - 1));
             Ui.Run(() => { grid.CurrentCell = grid.Rows[iron + 1].Cells[0]; });
             Do(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             string[] formula = Ui.Run(() => Ui.Field<SearchSpecs>(form, "SearchSpec").ChemFormula);
-            string summary = Text(form, "CritFormulaTextBox");
+            string summary = Ui.Text(form, "CritFormulaTextBox");
             Ui.Call(form, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Close(main);
 
@@ -134,12 +119,12 @@ namespace MineralSearch.Tests
             Click(form, "SubGroupGarnetCheckBox");
             Click(form, "GroupSilicateCheckBox");
             Click(form, "GroupSilicateCheckBox");
-            string groups = Text(form, "CritGroupTextBox");
+            string groups = Ui.Text(form, "CritGroupTextBox");
             Click(form, "GroupClearButton");
             bool anyTicked = Ui.Run(() => Ui.Field<TabPage>(form, "GroupTabPage").Controls.Cast<Control>()
                 .SelectMany(p => p.Controls.OfType<CheckBox>()).Any(b => b.Checked));
             object spec = Ui.Run(() => (object)Ui.Field<SearchSpecs>(form, "SearchSpec").Groups);
-            string cleared = Text(form, "CritGroupTextBox");
+            string cleared = Ui.Text(form, "CritGroupTextBox");
             Ui.Call(form, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Close(main);
 
@@ -154,20 +139,20 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main = Ui.StartMain();
             PropertySearchForm form = Open(main);
-            Type(form, "HardnessTextBox", "7");
+            Ui.Type(form, "HardnessTextBox", "7");
             Click(form, "ColorGreenPictureBox");
-            Type(form, "ChemicalElementTextBox", "Calcium");
+            Ui.Type(form, "ChemicalElementTextBox", "Calcium");
             Ui.Call(form, "ChemicalElementAddButton_Click", null, EventArgs.Empty);
-            Type(form, "ChemicalSymbolTextBox", "Si");
+            Ui.Type(form, "ChemicalSymbolTextBox", "Si");
             Ui.Call(form, "ChemicalElementAddButton_Click", null, EventArgs.Empty);
             Click(form, "FindMineralsButton");
             Ui.Settle();
-            string[] found = Shown(main);
-            string guide = Text(main, "GuideLabel");
+            string[] found = Ui.Shown(main);
+            string guide = Ui.Text(main, "GuideLabel");
             Ui.Call(main, "RemoveMineralFromSearch", 0);
-            string[] left = Shown(main);
+            string[] left = Ui.Shown(main);
             Ui.Call(main, "ClearSearchButton_Click", null, EventArgs.Empty);
-            string all = Text(main, "GuideLabel");
+            string all = Ui.Text(main, "GuideLabel");
             Ui.Close(main);
 
             // Pat.txt: of the common minerals only these two have hardness 7, green and both Ca and Si.
@@ -182,15 +167,15 @@ namespace MineralSearch.Tests
         {
             MainBrowseForm main = Ui.StartMain();
             PropertySearchForm form = Open(main);
-            Type(form, "SpecGravTextBox", "22");
+            Ui.Type(form, "SpecGravTextBox", "22");
             Click(form, "FindMineralsButton");
             bool open = Ui.Run(() => form.Visible);
             Ui.Answers.Enqueue(DialogResult.No);
             Click(form, "FindMineralsButton");
             Ui.Settle();
             bool closed = !Ui.Run(() => form.Visible);
-            string summary = Text(form, "CritSGTextBox");
-            string all = Text(main, "GuideLabel");
+            string summary = Ui.Text(form, "CritSGTextBox");
+            string all = Ui.Text(main, "GuideLabel");
             Ui.Close(main);
 
             Assert.Equal("No matches from your search - refine your search criteria and search again?", Ui.Messages.Last());
@@ -209,7 +194,7 @@ namespace MineralSearch.Tests
                 "CrystalSystemClearButton_Click", "ClearChemicalButton_Click", "GroupClearButton_Click" };
             string[] picks = { "ColorRedPictureBox_Click", "StreakWhitePictureBox_Click", "LusterVitreousPictureBox_Click",
                 "IsoMetricRadioButton_Click", "ChemicalElementAddButton_Click", "GroupHalideCheckBox_Click" };
-            Func<string[]> lines = () => Summary.Skip(6).Take(6).Select(c => Text(form, c)).ToArray();
+            Func<string[]> lines = () => Summary.Skip(6).Take(6).Select(c => Ui.Text(form, c)).ToArray();
             foreach (string pick in picks) Ui.Call(form, pick, null, EventArgs.Empty);
             string[] set = lines();
             foreach (string clear in clears) Ui.Call(form, clear, null, EventArgs.Empty);
@@ -218,10 +203,10 @@ namespace MineralSearch.Tests
             string[] boxes = { "SpecGravTextBox", "HardnessTextBox", "ConductivityTextBox", "RefractTextBox", "BiRefringeTextBox",
                 "DispersionTextBox", "LocaleComboBox", "UserNotesTextBox" };
             string[] values = { "3", "7", "3", "1.5", "0.01", "0.04", "Italy", "gem" };
-            for (int i = 0; i < boxes.Length; i++) Type(form, boxes[i], values[i]);
-            string[] before = Summary.Select(c => Text(form, c)).ToArray();
+            for (int i = 0; i < boxes.Length; i++) Ui.Type(form, boxes[i], values[i]);
+            string[] before = Summary.Select(c => Ui.Text(form, c)).ToArray();
             Click(form, "ClearSearchButton");
-            string[] all = Summary.Select(c => Text(form, c)).ToArray();
+            string[] all = Summary.Select(c => Ui.Text(form, c)).ToArray();
             Ui.Call(form, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Close(main);
 
@@ -238,8 +223,8 @@ namespace MineralSearch.Tests
             PropertySearchForm form = Open(main);
             string[][] boxes = { new[] { "UserNotesTextBox", "CritNotesTextBox" }, new[] { "LocaleComboBox", "CritLocaleTextBox" },
                 new[] { "ConductivityTextBox", "CritCondTextBox" } };
-            string[] set = boxes.Select(b => { Type(form, b[0], "3"); return Text(form, b[1]); }).ToArray();
-            string[] emptied = boxes.Select(b => { Type(form, b[0], ""); return Text(form, b[1]); }).ToArray();
+            string[] set = boxes.Select(b => { Ui.Type(form, b[0], "3"); return Ui.Text(form, b[1]); }).ToArray();
+            string[] emptied = boxes.Select(b => { Ui.Type(form, b[0], ""); return Ui.Text(form, b[1]); }).ToArray();
             Ui.Call(form, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Close(main);
 

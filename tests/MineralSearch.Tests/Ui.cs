@@ -138,6 +138,22 @@ namespace MineralSearch.Tests
             return (T)target.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
+        internal static string Text(object form, string control)
+        {
+            return Run(() => Field<Control>(form, control).Text);
+        }
+
+        internal static void Type(object form, string control, string text)
+        {
+            Run(() => Field<Control>(form, control).Text = text);
+        }
+
+        /// <summary>The names on the main window's tiles, as the user sees them.</summary>
+        internal static string[] Shown(MainBrowseForm main)
+        {
+            return Run(() => Enumerable.Range(1, 18).Select(n => Field<Label>(main, "Picture" + n + "TopLabel").Text).Where(t => t != "").ToArray());
+        }
+
         /// <summary>Closes what an earlier test left open, so the program starts as the only instance.</summary>
         internal static void CloseAll()
         {
