@@ -135,7 +135,9 @@ namespace MineralSearch.Tests
 
         internal static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+            Type type = target.GetType();
+            while (type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         internal static string Text(object form, string control)
