@@ -717,10 +717,13 @@ namespace MineralSearch
 
 		/// <summary>
 		/// Leaving the prefix box jumps to the nearest matching Dana entry, so an incomplete or
-		/// unmatched prefix still lands somewhere in the list.
+		/// unmatched prefix still lands somewhere in the list. While the window closes, disposing
+		/// the focused box also leaves it, after the mineral list is gone.
 		/// </summary>
 		private void DanaNoTextBox_Leave(object sender, System.EventArgs e)
 		{
+			if (ShuttingDown)
+				return;
 			SetNearestDanaDisplay();
 		} // End DanaNoTextBox_Leave
 

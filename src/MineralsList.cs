@@ -1312,6 +1312,9 @@ namespace MineralSearch {
 							double TempRF = (ThisOne.RefractMin + ThisOne.RefractMax) / 2;
 							string tempFormat = "{0,-30:G} {1,6:N2} {2,6:N1} {3,6:N1} {4,6:N3}";
 							string Temp = String.Format(tempFormat, ThisOne.Name, TempSG, TempMS, TempCN, TempRF);
+							Temp = Temp.Replace("-1.000", "   n/a");
+							Temp = Temp.Replace("-1.00", "  n/a");
+							Temp = Temp.Replace("-1.0", " n/a");
 							SearchNamesPrintList.Add(Temp);
 							}
 						else {

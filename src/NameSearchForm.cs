@@ -808,7 +808,9 @@ namespace MineralSearch
             {
                 SB.Append(this.NamesListBox.Items[ix] + "\r\n");
             }
-            Clipboard.SetText(SB.ToString());
+            // SetText refuses empty text, so an empty list copies nothing.
+            if (SB.Length > 0)
+                Clipboard.SetText(SB.ToString());
         }
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)

@@ -383,6 +383,26 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
+        public void ExitAfterAnEntryInTheDanaBoxEndsTheProgramWithoutAnError()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            Menu(main, "sortByDanaNumberToolStripMenuItem");
+            TextBox dana = Ui.Field<TextBox>(main, "DanaNoTextBox");
+            Ui.Run(() => { dana.Focus(); dana.Text = "41"; });
+            Ui.Run(() => Fire(dana, "OnKeyDown", new KeyEventArgs(Keys.Return)));
+            bool focused = Ui.Run(() => dana.Focused);
+            Menu(main, "closeToolStripMenuItem");
+            Ui.Settle();
+            bool ended = Ui.Run(() => main.IsDisposed);
+            Ui.Close(main);
+
+            Assert.True(focused);
+            Assert.True(ended);
+            Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("There was an unexpected error"));
+            Assert.Null(Ui.Unhandled);
+        }
+
+        [Fact]
         public void ASecondStartWhileOneRunsSaysSoAndArmsItsClose()
         {
             MainBrowseForm main = Ui.StartMain();

@@ -129,10 +129,14 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
-        public void CopyPutsTheListOnTheClipboardAndPasteKeepsOnlyLettersAndSpaces()
+        public void CopyPutsTheListOnTheClipboardOrNothingForAnEmptyListAndPasteKeepsOnlyLettersAndSpaces()
         {
             MainBrowseForm main = Ui.StartMain();
             NameSearchForm form = Open(main, new List<string>());
+            Ui.Run(() => Clipboard.SetText("kept"));
+            Type(form, "Zzzite");
+            Ui.Call(form, "copyToolStripMenuItem_Click", null, EventArgs.Empty);
+            string nothingCopied = Ui.Run(() => Clipboard.GetText());
             Type(form, "rock");
             Ui.Call(form, "copyToolStripMenuItem_Click", null, EventArgs.Empty);
             string copied = Ui.Run(() => Clipboard.GetText());
@@ -145,6 +149,7 @@ namespace MineralSearch.Tests
             Ui.Close(form);
             Ui.Close(main);
 
+            Assert.Equal("kept", nothingCopied);
             Assert.Equal("Rock crystal: Quartz\r\nRock salt: Halite\r\n", copied);
             Assert.Equal("Rosequartz", pasted);
             Assert.Equal(80, pastedLength);

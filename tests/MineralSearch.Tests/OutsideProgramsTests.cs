@@ -208,6 +208,19 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
+        public void NameSearchWithANameTypedPrintsAMissingValueAsNotAvailable()
+        {
+            Ui.Run(() => Clipboard.SetText("Halite"));
+            string text = Tool("pdftotext", PrintFromMain(Clicked("SearchNameButton_Click"), (typeof(NameSearchForm), "pasteToolStripMenuItem_Click ListNamesButton_Click")), "-");
+
+            // Halite has no conductivity. Under Mono the printed line ends inside that column
+            // (README), which showed the start of "-1.0".
+            Assert.Contains("Listing 1 mineral names", text);
+            Assert.Contains("Halite", text);
+            Assert.DoesNotContain("-1", text);
+        }
+
+        [Fact]
         public void GlossaryPrintsTheDefinition()
         {
             string pdf = PrintFromMain(main => Ui.Call(main, "ShowGlossary", "Dana Number"), (typeof(GlossaryForm), "PrintButton_Click"));
