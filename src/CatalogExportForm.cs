@@ -76,7 +76,6 @@ namespace MineralSearch
                 {
                     return;
                 }
-                this.MainCatForm.MainForm.StartProgramOrFile(ExportFileDialog.FileName);
             }
             base.Close();
         }

@@ -284,18 +284,6 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
-        public void CatalogExportOpensTheExportedFile()
-        {
-            MainBrowseForm main = Ui.StartMain();
-            string[] calls = Outside(() => Through(() => Ui.Call(main, "CatalogButton_Click", null, EventArgs.Empty), (typeof(CatalogForm), "ExportButton_Click"), (typeof(CatalogExportForm), "ExportButton_Click")));
-            Done(main);
-
-            string file = Ui.UserFolder + "MyData/CatalogExport.txt";
-            Assert.Equal(new[] { "xdg-open " + file }, calls);
-            Assert.True(File.Exists(file));
-        }
-
-        [Fact]
         public void TheSoundsTheWindowsPlayShipBesideTheProgram()
         {
             MainBrowseForm main = Ui.StartMain();

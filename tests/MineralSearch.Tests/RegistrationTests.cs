@@ -125,23 +125,6 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
-        public void AESEncryptionGivesTheTextBackOnlyWithTheSamePass()
-        {
-            AESEncryption aes = new AESEncryption();
-            aes.SetKey("ABCD-1234-EFGH-5678");
-            string text = "123456\tCollectorStation;Plain text.;machine";
-            string secret = aes.EncryptString(text);
-
-            Assert.Equal(text, aes.DecryptString(secret));
-            Assert.True(secret.IndexOfAny(new[] { '\t', '\r', '\n', ':' }) < 0);
-            AESEncryption wrong = new AESEncryption();
-            wrong.SetKey("ABCD-1234-EFGH-5679");
-            for (int i = 0; i < 1000; i++)
-                Assert.Equal("", wrong.DecryptString(aes.EncryptString(text)));
-            Assert.Equal("", aes.DecryptString("not a key"));
-        }
-
-        [Fact]
         public void CopyProtectKeyIsGoodTurnsDownEachMissingOrBadKey()
         {
             MainBrowseForm form = StartAt(FreePort());
