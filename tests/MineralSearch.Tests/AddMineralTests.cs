@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,7 +12,7 @@ namespace MineralSearch.Tests
     {
         private static AddMineralForm OpenAdd(MainBrowseForm main)
         {
-            return MineralWindowTests.Open<AddMineralForm>(main, "AddMineralButton_Click", null, EventArgs.Empty);
+            return Ui.Open<AddMineralForm>(main, "AddMineralButton_Click", null, EventArgs.Empty);
         }
 
         /// <summary>Starts the main window, opens the add window and names a new mineral Testite.</summary>
@@ -45,7 +44,7 @@ namespace MineralSearch.Tests
                 if (!(f is UserAddedNamesListForm) || name == null) return false;
                 ListBox names = Ui.Field<ListBox>(f, "NamesListBox");
                 names.SelectedItem = name;
-                typeof(UserAddedNamesListForm).GetMethod("OKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Ui.Call(f, "OKButton_Click", null, EventArgs.Empty);
                 return true;
             };
             Ui.Call(add, "ListAddedMineralsButton_Click", null, EventArgs.Empty);
@@ -56,7 +55,7 @@ namespace MineralSearch.Tests
         public void NewMineralIsSavedOnCloseTheMainWindowJumpsToItAndItsWindowEditsIt()
         {
             MainBrowseForm main = Ui.StartMain();
-            AddMineralForm add = MineralWindowTests.Open<AddMineralForm>(main, "addANewMineralToolStripMenuItem_Click", null, EventArgs.Empty);
+            AddMineralForm add = Ui.Open<AddMineralForm>(main, "addANewMineralToolStripMenuItem_Click", null, EventArgs.Empty);
             Name(add, "Testite");
             Ui.Type(add, "SpecGravMinTextBox", "2.5");
             Ui.Call(add, "SpecGravMinTextBox_Leave", null, EventArgs.Empty);
@@ -67,8 +66,8 @@ namespace MineralSearch.Tests
             OneMineral saved = Ui.Run(() => main.MineralList.GetMineralByName("Testite"));
             int slot = Ui.Run(() => Enumerable.Range(1, 18).First(i => Ui.Field<Label>(main, "Picture" + i + "TopLabel").Text == "Testite"));
 
-            ViewMineralForm view = MineralWindowTests.Open<ViewMineralForm>(main, "Picture" + slot + "PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            add = MineralWindowTests.Open<AddMineralForm>(view, "AddMineralButton_Click", null, EventArgs.Empty);
+            ViewMineralForm view = Ui.Open<ViewMineralForm>(main, "Picture" + slot + "PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            add = Ui.Open<AddMineralForm>(view, "AddMineralButton_Click", null, EventArgs.Empty);
             string[] preloaded = { Ui.Text(add, "MineralNameTextBox"), Ui.Text(add, "SpecGravMinTextBox"), Ui.Text(add, "FormulaTextBox") };
             Ui.Close(add);
             Ui.Close(main);
@@ -214,7 +213,7 @@ namespace MineralSearch.Tests
             for (int i = 0; i < 3; i++)
             {
                 string file = MineralWindowTests.PictureFile(colours[i], Color.FromArgb(60 * i, 100, 200));
-                Ui.OnDialog = f => MineralWindowTests.PickFile(f, file) || MineralWindowTests.Caption(f, colours[i], "Locale " + i);
+                Ui.OnDialog = f => Ui.ChooseFile(f, file) || MineralWindowTests.Caption(f, colours[i], "Locale " + i);
                 adds[i](i);
                 seen.Add(caption());
             }

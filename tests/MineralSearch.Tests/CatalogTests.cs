@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -36,8 +35,8 @@ namespace MineralSearch.Tests
 
             main = Ui.StartMain(false);
             cat = OpenCatalog(main);
-            string[] shown = Ui.Run(() => new[] { Text(cat, "StatusLabel"), Text(cat, "MineralNameTextBox"),
-                Text(cat, "IDNumberTextBox"), Text(cat, "CostTextBox"), Text(cat, "ValueTextBox"), Text(cat, "DateAcquiredTextBox") });
+            string[] shown = new[] { Ui.Text(cat, "StatusLabel"), Ui.Text(cat, "MineralNameTextBox"),
+                Ui.Text(cat, "IDNumberTextBox"), Ui.Text(cat, "CostTextBox"), Ui.Text(cat, "ValueTextBox"), Ui.Text(cat, "DateAcquiredTextBox") };
             CloseAll(cat, main);
 
             Assert.Equal(new[] { "Catalog No: 1 out of 2", "Calcite", "C2", "$30.00", "$45.00", "3/15/2005" }, shown);
@@ -52,10 +51,10 @@ namespace MineralSearch.Tests
             Ui.Run(() => Ui.Field<Control>(cat, "DateAcquiredTextBox").Text = "5/5/1850");
             Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
             int storedWithBadDate = Stored(main);
-            string kept = Ui.Run(() => Text(cat, "MineralNameTextBox"));
+            string kept = Ui.Text(cat, "MineralNameTextBox");
             Ui.Call(cat, "CostTextBox_Leave", null, EventArgs.Empty);
             Ui.Call(cat, "ValueTextBox_Leave", null, EventArgs.Empty);
-            string[] money = Ui.Run(() => new[] { Text(cat, "CostTextBox"), Text(cat, "ValueTextBox") });
+            string[] money = { Ui.Text(cat, "CostTextBox"), Ui.Text(cat, "ValueTextBox") };
             Ui.Run(() => Ui.Field<Control>(cat, "DateAcquiredTextBox").Text = "5/5/2000");
             Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
             int stored = Stored(main);
@@ -103,7 +102,7 @@ namespace MineralSearch.Tests
         {
             CatalogForm cat = StartCatalog(out MainBrowseForm main, Five);
             Step(cat, "LetterPButton_Click");
-            string[] seen = { Step(cat, "DeleteButton_Click"), Ui.Run(() => Text(cat, "StatusLabel")), Step(cat, "HomeButton_Click") };
+            string[] seen = { Step(cat, "DeleteButton_Click"), Ui.Text(cat, "StatusLabel"), Step(cat, "HomeButton_Click") };
             int stored = Stored(main);
             CloseAll(cat, main);
 
@@ -182,7 +181,7 @@ namespace MineralSearch.Tests
                 Search(cat, "SizeTextBox", "zzz"),
                 Search(cat, "IDNumberTextBox", "q", "ValueMaxTextBox", "30"),
                 Step(cat, "ViewAllButton_Click") };
-            string status = Ui.Run(() => Text(cat, "StatusLabel"));
+            string status = Ui.Text(cat, "StatusLabel");
             CloseAll(cat, main);
 
             Assert.Equal(new[] { "Calcite 1", "Calcite 1", "Fluorite 2", "Azurite 1", "Quartz 1", "Azurite 1" }, seen);
@@ -203,15 +202,15 @@ namespace MineralSearch.Tests
             Handle = f =>
             {
                 if (!(f is CatalogBrowseForm)) return false;
-                Direct(f, "LetterQButton_Click");
-                Direct(f, "NextButton_Click");
-                grid = Enumerable.Range(1, 6).Select(i => Text(f, "TopLabel" + i) + "/" + Text(f, "BottomLabel" + i)).ToArray();
+                Ui.Call(f, "LetterQButton_Click", null, EventArgs.Empty);
+                Ui.Call(f, "NextButton_Click", null, EventArgs.Empty);
+                grid = Enumerable.Range(1, 6).Select(i => Ui.Text(f, "TopLabel" + i) + "/" + Ui.Text(f, "BottomLabel" + i)).ToArray();
                 pictures = new[] { Ui.Field<Control>(f, "PictureBox1").Visible, Ui.Field<Control>(f, "NoImageLabel2").Visible };
-                Direct(f, "PictureBox5Click");
+                Ui.Call(f, "PictureBox5Click", null, EventArgs.Empty);
                 return true;
             };
             Ui.Call(cat, "BrowseButton_Click", null, EventArgs.Empty);
-            string back = Ui.Run(() => Text(cat, "MineralNameTextBox") + " " + Text(cat, "StatusLabel"));
+            string back = Ui.Text(cat, "MineralNameTextBox") + " " + Ui.Text(cat, "StatusLabel");
             CloseAll(cat, main);
 
             Assert.Equal(new[] { "Azurite/Rosette", "Calcite/Dogtooth", "Fluorite/Cubes", "Pyrite/Cube", "Quartz/Amethyst", "/" }, grid);
@@ -227,7 +226,7 @@ namespace MineralSearch.Tests
             Ui.Call(cat, "sumCollectionByValueToolStripMenuItem_Click", null, EventArgs.Empty);
             Search(cat, "MineralNameTextBox", "quartz, calcite");
             Ui.Call(cat, "sumCollectonByCostToolStripMenuItem_Click", null, EventArgs.Empty);
-            Handle = f => f is CatalogBrowseForm && Later(f, () => { Direct(f, "ValueSumButton_Click"); f.Close(); });
+            Handle = f => f is CatalogBrowseForm && Later(f, () => { Ui.Call(f, "ValueSumButton_Click", null, EventArgs.Empty); f.Close(); });
             Ui.Call(cat, "BrowseButton_Click", null, EventArgs.Empty);
             CloseAll(cat, main);
 
@@ -249,9 +248,9 @@ namespace MineralSearch.Tests
                     ((CheckBox)Ui.Field<Control>(f, "LocalityCheckBox")).Checked = false;
                     ((CheckBox)Ui.Field<Control>(f, "CostCheckBox")).Checked = true;
                     ((CheckBox)Ui.Field<Control>(f, "DateAcquiredCheckBox")).Checked = true;
-                    return Later(f, () => Direct(f, "ExportButton_Click"));
+                    return Later(f, () => Ui.Call(f, "ExportButton_Click", null, EventArgs.Empty));
                 }
-                return ChooseFile(f, file);
+                return Ui.ChooseFile(f, file);
             };
             Ui.Call(cat, "ExportButton_Click", null, EventArgs.Empty);
             CloseAll(cat, main);
@@ -304,7 +303,7 @@ namespace MineralSearch.Tests
                 if (f is CatalogForm && cat == null) { cat = (CatalogForm)f; return true; }
                 return Handle != null && Handle(f);
             };
-            Ui.Post(() => Direct(main, "catalogMineralsToolStripMenuItem_Click"));
+            Ui.Post(() => Ui.Call(main, "catalogMineralsToolStripMenuItem_Click", null, EventArgs.Empty));
             for (int i = 0; i < 200 && cat == null; i++) Thread.Sleep(50);
             Assert.NotNull(cat);
             return cat;
@@ -338,7 +337,7 @@ namespace MineralSearch.Tests
         static string Step(CatalogForm cat, string handler, EventArgs args = null)
         {
             Ui.Call(cat, handler, null, args ?? EventArgs.Empty);
-            return Ui.Run(() => Text(cat, "MineralNameTextBox") + " " + (Ui.Field<int>(cat, "DisplayIndex") + 1));
+            return Ui.Run(() => Ui.Text(cat, "MineralNameTextBox") + " " + (Ui.Field<int>(cat, "DisplayIndex") + 1));
         }
 
         /// <summary>Runs a search with the given boxes filled and returns the record shown first.</summary>
@@ -348,7 +347,7 @@ namespace MineralSearch.Tests
             {
                 if (!(f is CatalogSearchForm)) return false;
                 for (int i = 0; i < boxesAndTexts.Length; i += 2) Ui.Field<Control>(f, boxesAndTexts[i]).Text = boxesAndTexts[i + 1];
-                Direct(f, "SearchButton_Click");
+                Ui.Call(f, "SearchButton_Click", null, EventArgs.Empty);
                 return true;
             };
             return Step(cat, "SearchButton_Click");
@@ -365,19 +364,8 @@ namespace MineralSearch.Tests
                 using (Graphics g = Graphics.FromImage(picture)) g.Clear(colour);
                 picture.Save(file, ImageFormat.Jpeg);
             }
-            Handle = f => ChooseFile(f, file);
+            Handle = f => Ui.ChooseFile(f, file);
             Ui.Call(cat, "AddPicLabel_Click", null, EventArgs.Empty);
-        }
-
-        /// <summary>Types a file name into the open or save dialog and accepts it.</summary>
-        static bool ChooseFile(Form dialog, string file)
-        {
-            if (dialog.GetType().Name != "DialogForm") return false;
-            Control[] controls = dialog.Controls.Cast<Control>().ToArray();
-            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            Button accept = controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
-            dialog.BeginInvoke((MethodInvoker)accept.PerformClick);
-            return true;
         }
 
         /// <summary>Runs work after the modal form's answer has returned, so a dialog it opens is
@@ -422,16 +410,5 @@ namespace MineralSearch.Tests
             return Ui.Run(() => new CatalogList(main).GetCatListCount());
         }
 
-        static string Text(Control form, string name)
-        {
-            return Ui.Field<Control>(form, name).Text;
-        }
-
-        /// <summary>Calls a handler directly, for code already on the UI thread.</summary>
-        static void Direct(object target, string method)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(target, new object[] { null, EventArgs.Empty });
-        }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,23 +9,6 @@ namespace MineralSearch.Tests
 {
     public class GlossaryAndTableTests
     {
-        /// <summary>Runs a handler of a window on the UI thread and returns the modal window of type
-        /// T it opens, left open.</summary>
-        static T OpenFrom<T>(Form owner, string handler, params object[] args) where T : Form
-        {
-            T form = null;
-            Ui.OnDialog = f => (form = f as T) != null;
-            Ui.Post(() => Invoke(owner, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty }));
-            for (int i = 0; i < 100 && form == null; i++) Thread.Sleep(100);
-            return form;
-        }
-
-        /// <summary>Calls a handler where Ui.Call cannot wait: on the UI thread itself.</summary>
-        static void Invoke(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
         static void Type(GlossaryForm glossary, string text)
         {
             Ui.Run(() => Ui.Field<TextBox>(glossary, "TypeInTextBox").Text = text);
@@ -44,7 +25,7 @@ namespace MineralSearch.Tests
         public void TypingFiltersTheWordsAndEnterOrADoubleClickShowsADefinition()
         {
             MainBrowseForm main = Ui.StartMain();
-            GlossaryForm glossary = OpenFrom<GlossaryForm>(main, "GlossaryButton_Click");
+            GlossaryForm glossary = Ui.Open<GlossaryForm>(main, "GlossaryButton_Click", null, EventArgs.Empty);
             int all = Words(glossary).Length;
             Type(glossary, "co");
             string[] co = Words(glossary);
@@ -73,13 +54,13 @@ namespace MineralSearch.Tests
         public void StreakOnTheMineralWindowOpensTheGlossaryOnItsDefinitionAndAnUnknownWordOpensNothing()
         {
             MainBrowseForm main = Ui.StartMain();
-            ViewMineralForm view = OpenFrom<ViewMineralForm>(main, "Picture17PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            ViewMineralForm view = Ui.Open<ViewMineralForm>(main, "Picture17PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             string mineral = Ui.Text(view, "MineralNameLabel").Trim();
             string[] shown = null;
             Ui.OnDialog = f =>
             {
                 shown = new[] { Ui.Field<Label>(f, "DefinitionTopLabel").Text, Ui.Field<TextBox>(f, "DefinitionTextBox").Text };
-                Invoke(f, "CloseButton_Click", null, EventArgs.Empty);
+                Ui.Call(f, "CloseButton_Click", null, EventArgs.Empty);
                 return true;
             };
             Ui.Call(view, "StreakLabel_Click", null, EventArgs.Empty);
@@ -96,7 +77,7 @@ namespace MineralSearch.Tests
         public void CopyPutsWordTabDefinitionOnTheClipboardAndPastePutsTheClipboardTextInTheBox()
         {
             MainBrowseForm main = Ui.StartMain();
-            GlossaryForm glossary = OpenFrom<GlossaryForm>(main, "ShowGlossary", "Streak");
+            GlossaryForm glossary = Ui.Open<GlossaryForm>(main, "ShowGlossary", "Streak");
             Ui.Call(glossary, "copyToolStripMenuItem_Click", null, EventArgs.Empty);
             string copied = Ui.Run(() => Clipboard.GetText());
             Ui.Run(() => Clipboard.SetText("  Luster\r\n"));
@@ -113,11 +94,11 @@ namespace MineralSearch.Tests
         public void CloseHidesTheGlossaryAndLeavesTheMainWindowUsableAndItOpensAgain()
         {
             MainBrowseForm main = Ui.StartMain();
-            GlossaryForm glossary = OpenFrom<GlossaryForm>(main, "GlossaryButton_Click");
+            GlossaryForm glossary = Ui.Open<GlossaryForm>(main, "GlossaryButton_Click", null, EventArgs.Empty);
             Ui.Call(glossary, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Settle();
             bool[] afterClose = Ui.Run(() => new[] { glossary.Visible, main.Enabled });
-            GlossaryForm again = OpenFrom<GlossaryForm>(main, "glossaryToolStripMenuItem_Click");
+            GlossaryForm again = Ui.Open<GlossaryForm>(main, "glossaryToolStripMenuItem_Click", null, EventArgs.Empty);
             int words = Words(again).Length;
             Ui.Call(again, "CloseButton2_Click", null, EventArgs.Empty);
             Ui.Settle();
@@ -137,14 +118,14 @@ namespace MineralSearch.Tests
         /// the real pointer, which may rest over the picture, cannot change the label between.</summary>
         static string Hover(PeriodicTableForm table, int x, int y)
         {
-            return Ui.Run(() => { Invoke(table, "MainPictureBox_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, x, y, 0)); return Ui.Field<Label>(table, "BottomLabel").Text; });
+            return Ui.Run(() => { Ui.Call(table, "MainPictureBox_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, x, y, 0)); return Ui.Field<Label>(table, "BottomLabel").Text; });
         }
 
         [Fact]
         public void HoveringOverAnElementShowsItInTheBottomLabel()
         {
             MainBrowseForm main = Ui.StartMain();
-            PeriodicTableForm table = OpenFrom<PeriodicTableForm>(main, "PeriodicTableButton_Click");
+            PeriodicTableForm table = Ui.Open<PeriodicTableForm>(main, "PeriodicTableButton_Click", null, EventArgs.Empty);
             string iron = Hover(table, Iron.X, Iron.Y), none = Hover(table, 5, 5);
             Ui.Close(table);
             Ui.Close(main);
@@ -157,14 +138,14 @@ namespace MineralSearch.Tests
         public void AClickOnAnElementOpensItsPopUpThatAClickClosesAndAMissOpensNothing()
         {
             MainBrowseForm main = Ui.StartMain();
-            PeriodicTableForm table = OpenFrom<PeriodicTableForm>(main, "PeriodicTableButton_Click");
+            PeriodicTableForm table = Ui.Open<PeriodicTableForm>(main, "PeriodicTableButton_Click", null, EventArgs.Empty);
             string[] shown = null;
             Point at = Point.Empty;
             Ui.OnDialog = f =>
             {
                 shown = new[] { "NameLabel", "StateLabel", "WeightLabel" }.Select(l => Ui.Field<Label>(f, l).Text).ToArray();
                 at = f.Location;
-                Invoke(f, "AnyPart_Click", Ui.Field<Label>(f, "NameLabel"), EventArgs.Empty);
+                Ui.Call(f, "AnyPart_Click", Ui.Field<Label>(f, "NameLabel"), EventArgs.Empty);
                 return true;
             };
             Point tableAt = Ui.Run(() => table.Location);
@@ -182,13 +163,13 @@ namespace MineralSearch.Tests
         public void AGridRowMarksItsElementEscapeClearsTheMarkAndHeadersSort()
         {
             MainBrowseForm main = Ui.StartMain();
-            PeriodicTableForm table = OpenFrom<PeriodicTableForm>(main, "PeriodicTableButton_Click");
+            PeriodicTableForm table = Ui.Open<PeriodicTableForm>(main, "PeriodicTableButton_Click", null, EventArgs.Empty);
             DataGridView grid = Ui.Field<DataGridView>(table, "ChemDataGridView");
             PictureBox picture = Ui.Field<PictureBox>(table, "MainPictureBox");
             // The red ring around O (column 15, row 1) crosses the cell's left edge less 12 pixels.
             Func<int> ring = () => Ui.Run(() => ((Bitmap)picture.Image).GetPixel(43 + 26 * 15 - 12, 67 + 33 + 16).ToArgb());
             int rowOfOxygen = Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Oxygen").Index);
-            string label = Ui.Run(() => { Invoke(table, "ChemDataGridView_CellClick", null, new DataGridViewCellEventArgs(1, rowOfOxygen)); return Ui.Field<Label>(table, "BottomLabel").Text; });
+            string label = Ui.Run(() => { Ui.Call(table, "ChemDataGridView_CellClick", null, new DataGridViewCellEventArgs(1, rowOfOxygen)); return Ui.Field<Label>(table, "BottomLabel").Text; });
             int marked = ring();
             Ui.Call(table, "PeriodicTableForm_KeyDown", null, new KeyEventArgs(Keys.Escape));
             int cleared = ring();
@@ -214,7 +195,7 @@ namespace MineralSearch.Tests
         public void HelpShowsItsText()
         {
             MainBrowseForm main = Ui.StartMain();
-            PeriodicTableForm table = OpenFrom<PeriodicTableForm>(main, "PeriodicTableButton_Click");
+            PeriodicTableForm table = Ui.Open<PeriodicTableForm>(main, "PeriodicTableButton_Click", null, EventArgs.Empty);
             Ui.Call(table, "helpToolStripMenuItem_Click", null, EventArgs.Empty);
             Ui.Close(table);
             Ui.Close(main);

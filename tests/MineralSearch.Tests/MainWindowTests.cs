@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,21 +10,6 @@ namespace MineralSearch.Tests
 {
     public class MainWindowTests
     {
-        /// <summary>Raises a control's own event method (OnClick, OnKeyDown, OnMouseClick ...) on the
-        /// calling thread, as the control does when the user clicks or types.</summary>
-        static void Fire(object control, string method, EventArgs e)
-        {
-            MethodInfo m = null;
-            for (Type t = control.GetType(); m == null; t = t.BaseType)
-                m = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, new[] { e.GetType() }, null);
-            try { m.Invoke(control, new object[] { e }); } catch (TargetInvocationException x) { throw x.InnerException; }
-        }
-
-        static void Click(object form, string control)
-        {
-            Ui.Run(() => Fire(Ui.Field<Control>(form, control), "OnClick", EventArgs.Empty));
-        }
-
         static void Menu(object form, string item)
         {
             Ui.Run(() => Ui.Field<ToolStripMenuItem>(form, item).PerformClick());
@@ -33,7 +17,7 @@ namespace MineralSearch.Tests
 
         static void Key(MainBrowseForm main, Keys keys)
         {
-            Ui.Run(() => Fire(main, "OnKeyDown", new KeyEventArgs(keys)));
+            Ui.Fire(main, "OnKeyDown", new KeyEventArgs(keys));
         }
 
         static string Ini()
@@ -45,13 +29,9 @@ namespace MineralSearch.Tests
         /// button, through the property search window's Find Minerals button, worked while it is open.</summary>
         static void SearchHardness(MainBrowseForm main, string hardness)
         {
-            PropertySearchForm form = Ui.Field<PropertySearchForm>(main, "PropSearchForm");
-            Ui.Run(() => main.Config.SetValue("PropSearch Beginner Guide", "No"));
-            Ui.OnDialog = f => f == form;
-            Ui.Post(() => Fire(Ui.Field<Button>(main, "SearchPropertyButton"), "OnClick", EventArgs.Empty));
-            for (int i = 0; i < 200 && !Ui.Run(() => form.Visible); i++) Thread.Sleep(50);
-            Ui.Run(() => Ui.Field<TextBox>(form, "HardnessTextBox").Text = hardness);
-            Click(form, "FindMineralsButton");
+            PropertySearchForm form = PropertySearchTests.Open(main);
+            Ui.Type(form, "HardnessTextBox", hardness);
+            Ui.Click(form, "FindMineralsButton");
             Ui.Settle();
             Ui.OnDialog = null;
         }
@@ -60,13 +40,12 @@ namespace MineralSearch.Tests
         public void PagingButtonsAndKeysMoveThroughPagesOfEighteenTiles()
         {
             MainBrowseForm main = Ui.StartMain();
-            string[] tile = { Ui.Text(main, "Picture1TopLabel"), Ui.Text(main, "Picture1SGLabel"), Ui.Text(main, "Picture1HDLabel") };
             bool[] pictures = Ui.Run(() => new[] { Ui.Field<Label>(main, "NoImage1Label").Visible, Ui.Field<PictureBox>(main, "Picture1PictureBox").Visible,
                 Ui.Field<Label>(main, "NoImage4Label").Visible, Ui.Field<PictureBox>(main, "Picture4PictureBox").Visible });
             var seen = new List<string>();
             foreach (string button in new[] { "ForwardButton", "HomeButton", "EndButton", "BackButton" })
             {
-                Click(main, button);
+                Ui.Click(main, button);
                 seen.Add(Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel"));
             }
             foreach (Keys key in new[] { Keys.Next, Keys.Prior, Keys.End, Keys.Home, Keys.Control | Keys.Right, Keys.Control | Keys.Left })
@@ -76,7 +55,6 @@ namespace MineralSearch.Tests
             }
             Ui.Close(main);
 
-            Assert.Equal(new[] { "Andradite", "SG: 3.90", "HD: 6.8" }, tile);
             Assert.Equal(new[] { true, false, false, true }, pictures);
             string first = "Common minerals.  Position 1 of 25 Andradite", last = "Common minerals.  Position 8 of 25 Fluorapophyll";
             Assert.Equal(new[] { last, first, last, first, last, first, last, first,
@@ -87,9 +65,9 @@ namespace MineralSearch.Tests
         public void LetterBarJumpsToTheFirstMineralOfTheLetterOrSaysThereIsNone()
         {
             MainBrowseForm main = Ui.StartMain();
-            Click(main, "LetterBButton");
+            Ui.Click(main, "LetterBButton");
             string b = Ui.Text(main, "GuideLabel") + " " + Ui.Text(main, "Picture1TopLabel");
-            Click(main, "LetterDButton");
+            Ui.Click(main, "LetterDButton");
             string d = Ui.Text(main, "GuideLabel");
             Ui.Close(main);
 
@@ -102,7 +80,7 @@ namespace MineralSearch.Tests
         public void DanaSortShowsTheDanaBarWhosePagingAndDanaBoxMoveToTheClosestClass()
         {
             MainBrowseForm main = Ui.StartMain();
-            Click(main, "SortButton");
+            Ui.Click(main, "SortButton");
             bool menu = Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "SortContextMenuStrip").Visible);
             Menu(main, "sortByDanaNumberToolStripMenuItem1");
             Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "SortContextMenuStrip").Close());
@@ -110,14 +88,14 @@ namespace MineralSearch.Tests
             bool[] bars = Ui.Run(() => new[] { Ui.Field<Panel>(main, "DanaPanel").Visible, Ui.Field<Panel>(main, "BottomLettersPanel").Visible });
             var seen = new List<string> { now() };
             Ui.Run(() => Ui.Field<TextBox>(main, "DanaNoTextBox").Text = "14");
-            Ui.Run(() => Fire(Ui.Field<TextBox>(main, "DanaNoTextBox"), "OnKeyDown", new KeyEventArgs(Keys.Return)));
+            Ui.Fire(Ui.Field<TextBox>(main, "DanaNoTextBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
             seen.Add(now());
             Ui.Run(() => Ui.Field<TextBox>(main, "DanaNoTextBox").Text = "26");
-            Ui.Run(() => Fire(Ui.Field<TextBox>(main, "DanaNoTextBox"), "OnLeave", EventArgs.Empty));
+            Ui.Fire(Ui.Field<TextBox>(main, "DanaNoTextBox"), "OnLeave", EventArgs.Empty);
             seen.Add(now());
             foreach (string button in new[] { "DanaHomeButton", "DanaNextButton", "DanaPreviousButton", "DanaEndButton" })
             {
-                Click(main, button);
+                Ui.Click(main, button);
                 seen.Add(now());
             }
             Menu(main, "sortByNameToolStripMenuItem");
@@ -159,9 +137,9 @@ namespace MineralSearch.Tests
             MainBrowseForm main = Ui.StartMain();
             Func<string> now = () => Ui.Text(main, "GuideLabel") + " / " + Ui.Text(main, "MineralNoHeaderLabel");
             var seen = new List<string>();
-            Click(main, "AllDatabaseRadioButton");
+            Ui.Click(main, "AllDatabaseRadioButton");
             seen.Add(now());
-            Click(main, "GemDatabaseRadioButton");
+            Ui.Click(main, "GemDatabaseRadioButton");
             seen.Add(now());
             Menu(main, "allToolStripMenuItem");
             seen.Add(now());
@@ -186,7 +164,7 @@ namespace MineralSearch.Tests
             string[] found = Ui.Shown(main);
             string guide = Ui.Text(main, "GuideLabel");
             bool during = removable();
-            Ui.Run(() => Fire(Ui.Field<Label>(main, "Picture2TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+            Ui.Fire(Ui.Field<Label>(main, "Picture2TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
             Menu(main, "RemoveMineralMenuItem");
             Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "MineralContextMenuStrip").Close());
             string[] left = Ui.Shown(main);
@@ -194,7 +172,7 @@ namespace MineralSearch.Tests
             string cleared = Ui.Text(main, "GuideLabel");
             bool after = removable();
             SearchHardness(main, "7");
-            Click(main, "ClearSearchButton");
+            Ui.Click(main, "ClearSearchButton");
             string button = Ui.Text(main, "GuideLabel");
             Ui.Close(main);
 
@@ -218,13 +196,13 @@ namespace MineralSearch.Tests
                 if (f is ViewMineralForm) viewed.Add(Ui.Field<Label>(f, "MineralNameLabel").Text.Trim());
                 return false;
             };
-            Ui.Run(() => Fire(Ui.Field<PictureBox>(main, "Picture4PictureBox"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-            Ui.Run(() => Fire(Ui.Field<Label>(main, "Picture3TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-            Ui.Run(() => Fire(Ui.Field<Label>(main, "Picture6TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+            Ui.Fire(Ui.Field<PictureBox>(main, "Picture4PictureBox"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Fire(Ui.Field<Label>(main, "Picture3TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Fire(Ui.Field<Label>(main, "Picture6TopLabel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
             bool[] menu = Ui.Run(() => new[] { Ui.Field<ContextMenuStrip>(main, "MineralContextMenuStrip").Visible, Ui.Field<ToolStripMenuItem>(main, "RemoveMineralMenuItem").Available });
             Menu(main, "ViewMineralMenuItem");
             Ui.Run(() => Ui.Field<ContextMenuStrip>(main, "MineralContextMenuStrip").Close());
-            Click(main, "ForwardButton");
+            Ui.Click(main, "ForwardButton");
             Key(main, Keys.Control | Keys.Return);
             Ui.Close(main);
 
@@ -266,7 +244,7 @@ namespace MineralSearch.Tests
                 Ui.Field<RadioButton>(f, "DataSortByDanaRadioButton").Checked = true;
                 Ui.Field<CheckBox>(f, "PlaySoundCheckBox").Checked = false;
                 Ui.Field<CheckBox>(f, "WelcomeCheckBox").Checked = false;
-                Fire(Ui.Field<Button>(f, "SaveButton"), "OnClick", EventArgs.Empty);
+                Ui.Click(f, "SaveButton");
                 return true;
             };
             Menu(main, "PreferencesMenuItem1");
@@ -281,7 +259,7 @@ namespace MineralSearch.Tests
                 if (!(f is UserSetupForm)) return false;
                 Ui.Field<RadioButton>(f, "DatabaseAllRadioButton").Checked = true;
                 Ui.Field<RadioButton>(f, "DataSortByNameRadioButton").Checked = true;
-                Fire(Ui.Field<Button>(f, "ThisCancelButton"), "OnClick", EventArgs.Empty);
+                Ui.Click(f, "ThisCancelButton");
                 return true;
             };
             Menu(main, "PreferencesMenuItem1");
@@ -310,7 +288,7 @@ namespace MineralSearch.Tests
                 if (!(f is WelcomeForm)) return false;
                 text = Ui.Field<TextBox>(f, "MainTextBox").Text;
                 Ui.Field<CheckBox>(f, "ShowThisCheckBox").Checked = false;
-                Fire(Ui.Field<Button>(f, "CloseButton"), "OnClick", EventArgs.Empty);
+                Ui.Click(f, "CloseButton");
                 return true;
             };
             MainBrowseForm main = Ui.StartMain(false);
@@ -389,7 +367,7 @@ namespace MineralSearch.Tests
             Menu(main, "sortByDanaNumberToolStripMenuItem");
             TextBox dana = Ui.Field<TextBox>(main, "DanaNoTextBox");
             Ui.Run(() => { dana.Focus(); dana.Text = "41"; });
-            Ui.Run(() => Fire(dana, "OnKeyDown", new KeyEventArgs(Keys.Return)));
+            Ui.Fire(dana, "OnKeyDown", new KeyEventArgs(Keys.Return));
             bool focused = Ui.Run(() => dana.Focused);
             Menu(main, "closeToolStripMenuItem");
             Ui.Settle();

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,35 +11,15 @@ namespace MineralSearch.Tests
 {
     public class MineralWindowTests
     {
-        /// <summary>Starts a handler on the UI thread that opens the modal window T, and returns
-        /// that window while it is open.</summary>
-        internal static T Open<T>(object target, string handler, params object[] args) where T : Form
-        {
-            T opened = null;
-            Func<Form, bool> outer = Ui.OnDialog;
-            Ui.OnDialog = f => { if (opened == null && f is T) { opened = (T)f; return true; } return outer != null && outer(f); };
-            MethodInfo m = target.GetType().GetMethod(handler, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            Ui.Post(() => m.Invoke(target, args));
-            for (int i = 0; i < 200 && opened == null; i++) Thread.Sleep(50);
-            Ui.OnDialog = outer;
-            Assert.True(opened != null, typeof(T).Name + " did not open. Messages: " + string.Join(" / ", Ui.Messages));
-            return opened;
-        }
-
         private static ViewMineralForm OpenTile(MainBrowseForm main, int slot)
         {
-            return Open<ViewMineralForm>(main, "Picture" + slot + "PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        }
-
-        private static string Text(Control form, string control)
-        {
-            return Ui.Run(() => Ui.Field<Control>(form, control).Text.Trim());
+            return Ui.Open<ViewMineralForm>(main, "Picture" + slot + "PictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
 
         /// <summary>The mineral's name and the counter, as the top of the window shows them.</summary>
         private static string Shown(ViewMineralForm view)
         {
-            return Text(view, "MineralNameLabel") + " | " + Text(view, "TopCountLabel");
+            return Ui.Text(view, "MineralNameLabel").Trim() + " | " + Ui.Text(view, "TopCountLabel").Trim();
         }
 
         /// <summary>Whether the formula preview holds white glyphs on its green panel.</summary>
@@ -67,7 +45,7 @@ namespace MineralSearch.Tests
             ViewMineralForm view = OpenTile(main, 10);
             string[] fields = new[] { "SpecGravMinTextBox", "SpecGravMaxTextBox", "HardnessMinTextBox", "ConductMinTextBox", "ConductMaxTextBox",
                 "RefractMinTextBox", "BirefringeMaxTextBox", "DispersionMinTextBox", "DanaNumberTextBox", "DanaTrackTextBox", "GroupTextBox" }
-                .Select(c => Text(view, c)).ToArray();
+                .Select(c => Ui.Text(view, c).Trim()).ToArray();
             string related = Ui.Run(() => Ui.Field<DataGridView>(view, "RelatedNamesDataGridView").Rows[0].Cells[0].Value + "|" + Ui.Field<DataGridView>(view, "RelatedNamesDataGridView").Rows[0].Cells[1].Value);
             string caption = Ui.Run(() => (string)Ui.Field<DataGridView>(view, "PictDescriptDataGridView").Rows[0].Cells[0].Value);
             bool pictured = Ui.Run(() => Ui.Field<PictureBox>(view, "MainPictureBox").Image != null);
@@ -89,11 +67,11 @@ namespace MineralSearch.Tests
         public void NameSearchOpensTheMineralAloneWithoutTheListButtons()
         {
             MainBrowseForm main = Ui.StartMain();
-            NameSearchForm search = Open<NameSearchForm>(main, "SearchNameButton_Click", null, EventArgs.Empty);
+            NameSearchForm search = Ui.Open<NameSearchForm>(main, "SearchNameButton_Click", null, EventArgs.Empty);
             Ui.Run(() => Ui.Field<TextBox>(search, "MineralNameTextBox").Text = "Halite");
-            ViewMineralForm view = Open<ViewMineralForm>(search, "MineralNameTextBox_KeyDown", null, new KeyEventArgs(Keys.Return));
-            string name = Text(view, "MineralNameLabel");
-            string[] birefringence = { Text(view, "BirefringeMinTextBox"), Text(view, "BirefringeMaxTextBox") };
+            ViewMineralForm view = Ui.Open<ViewMineralForm>(search, "MineralNameTextBox_KeyDown", null, new KeyEventArgs(Keys.Return));
+            string name = Ui.Text(view, "MineralNameLabel").Trim();
+            string[] birefringence = { Ui.Text(view, "BirefringeMinTextBox").Trim(), Ui.Text(view, "BirefringeMaxTextBox").Trim() };
             bool listButtons = Ui.Run(() => Ui.Field<Button>(view, "NextButton").Visible || Ui.Field<Label>(view, "TopCountLabel").Visible);
             Ui.Close(view);
             Ui.Close(search);
@@ -127,14 +105,14 @@ namespace MineralSearch.Tests
 
             Ui.Call(view, "SortByDanaMenuItem_Click", null, EventArgs.Empty);
             seen.Add(Shown(view));
-            string mainFirst = Text(main, "Picture1TopLabel");
+            string mainFirst = Ui.Text(main, "Picture1TopLabel").Trim();
             Ui.Run(() => Ui.Field<TrackBar>(view, "DanaTrackBar").Value = 35);
             Ui.Call(view, "DanaTrackBar_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            seen.Add(Shown(view) + " " + Text(view, "DispersionMinTextBox"));
+            seen.Add(Shown(view) + " " + Ui.Text(view, "DispersionMinTextBox").Trim());
             Ui.Call(view, "SortByNameMenuItem_Click", null, EventArgs.Empty);
             seen.Add(Shown(view));
             Ui.Close(view);
-            string mainFirstAfter = Text(main, "Picture1TopLabel");
+            string mainFirstAfter = Ui.Text(main, "Picture1TopLabel").Trim();
             Ui.Close(main);
 
             Assert.Equal(new[] {
@@ -154,7 +132,7 @@ namespace MineralSearch.Tests
             {
                 if (!(f is PropertySearchForm)) return false;
                 Ui.Field<RadioButton>(f, "ActivateAllRadioButton").Checked = true;
-                typeof(PropertySearchForm).GetMethod("FindMineralsButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Ui.Call(f, "FindMineralsButton_Click", null, EventArgs.Empty);
                 return true;
             };
             Ui.Call(main, "SearchPropertyButton_Click", null, EventArgs.Empty);
@@ -216,24 +194,13 @@ namespace MineralSearch.Tests
             Assert.Null(Ui.Unhandled);
         }
 
-        /// <summary>Answers the program's open-file dialog with a file name, as a user types it and
-        /// presses Open.</summary>
-        internal static bool PickFile(Form f, string fileName)
-        {
-            if (f.GetType().Name != "DialogForm") return false;
-            object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = fileName;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            return true;
-        }
-
         /// <summary>Fills the image editor's caption and locale and presses OK.</summary>
         internal static bool Caption(Form f, string caption, string locale)
         {
             if (!(f is ImageEditorForm)) return false;
             Ui.Field<TextBox>(f, "CaptionTextBox").Text = caption;
             Ui.Field<TextBox>(f, "LocaleTextBox").Text = locale;
-            typeof(ImageEditorForm).GetMethod("OKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Ui.Call(f, "OKButton_Click", null, EventArgs.Empty);
             return true;
         }
 
@@ -256,7 +223,7 @@ namespace MineralSearch.Tests
             string file = PictureFile("red", Color.Red);
             ViewMineralForm view = OpenTile(main, 1);
             bool offered = Ui.Run(() => Ui.Field<ToolStripMenuItem>(view, "AddImageToolStripMenuItem").Available);
-            Ui.OnDialog = f => PickFile(f, file) || Caption(f, "Red crystal", "Test Mine");
+            Ui.OnDialog = f => Ui.ChooseFile(f, file) || Caption(f, "Red crystal", "Test Mine");
             Ui.Call(view, "AddImageToolStripMenuItem_Click", null, EventArgs.Empty);
             Func<string> caption = () => Ui.Run(() => Ui.Field<DataGridView>(view, "PictDescriptDataGridView").Rows[0].Cells[0].Value + "|" + Ui.Field<DataGridView>(view, "PictDescriptDataGridView").Rows[1].Cells[0].Value);
             string added = caption();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -22,8 +21,7 @@ namespace MineralSearch.Tests
                 form = f as NameSearchForm;
                 return form != null;
             };
-            MethodInfo click = typeof(MainBrowseForm).GetMethod("SearchNameButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-            Ui.Post(() => click.Invoke(main, new object[] { null, EventArgs.Empty }));
+            Ui.Post(() => Ui.Call(main, "SearchNameButton_Click", null, EventArgs.Empty));
             for (int i = 0; i < 100 && form == null; i++) Thread.Sleep(100);
             return form;
         }

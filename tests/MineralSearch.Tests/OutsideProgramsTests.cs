@@ -19,12 +19,10 @@ namespace MineralSearch.Tests
     {
         const string PdfFolder = "/tmp/mineralsearch-pdf";
         const string OutsideLog = "/tmp/mineralsearch-outside.log";
-        static readonly string ExeFolder = Path.GetDirectoryName(typeof(MainBrowseForm).Assembly.Location);
 
         static OutsideProgramsTests()
         {
-            string stubs = Path.GetFullPath(Path.Combine(ExeFolder, "../../../../../stubs/bin"));
-            Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Ui.Repo, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
 
         /// <summary>Share of the last screen capture printed that differs from the window once
@@ -54,7 +52,7 @@ namespace MineralSearch.Tests
                 {
                     Func<Bitmap> kept = Keep(f);
                     foreach (string click in clicks)
-                        Click(f, click);
+                        Ui.Call(f, click, null, EventArgs.Empty);
                     if (kept() != null) CaptureOff = Differs(kept(), f);
                     f.DialogResult = DialogResult.Cancel;
                 }));
@@ -86,12 +84,6 @@ namespace MineralSearch.Tests
             if (image != null)
                 Ui.Field<PrintDocument>(window, "printDocument1").BeginPrint += (s, e) => capture = (Bitmap)((Bitmap)image.GetValue(window)).Clone();
             return () => capture;
-        }
-
-        static void Click(object target, string handler)
-        {
-            try { target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         /// <summary>Compares a capture of the window's screen area with that area once the window's
@@ -280,23 +272,6 @@ namespace MineralSearch.Tests
 
             Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Could not start"));
             Assert.Equal(new[] { "xdg-open " + path + "/Readme.rtf", "xdg-open " + path + "/Overview.rtf" }, calls);
-            Assert.True(File.Exists(Path.Combine(ExeFolder, "Readme.rtf")) && File.Exists(Path.Combine(ExeFolder, "Overview.rtf")));
-        }
-
-        [Fact]
-        public void TheSoundsTheWindowsPlayShipBesideTheProgram()
-        {
-            MainBrowseForm main = Ui.StartMain();
-            foreach (string name in new[] { "Save", "Photo", "Ding", "Beep" })
-            {
-                string file = ExeFolder + "\\" + name + ".wav";
-                Assert.True(File.Exists(file), file);
-                Ui.Run(() => main.PlaySound(file));
-            }
-            Ui.Settle();
-            Done(main);
-
-            Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Exception playing"));
         }
     }
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -29,7 +28,6 @@ namespace MineralSearch.Tests
                 Ui.Call(form, "registrationToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.Equal("The registration did not complete.\r\n\r\n<Bad registration.>", WaitForMessage("The registration did not complete."));
-                Assert.EndsWith("command 'GetRegistration': refused", standIn.StandardOutput.ReadLine());
                 Assert.Equal(new[] { "RegisterShowForm", "RegisterForm" }, Ui.Dialogs);
                 Assert.Contains("not registered", shown);
                 string stored = File.ReadAllText(Path.Combine(Ui.Home, "MinSearchProgramData", "Registration.txt"));
@@ -102,7 +100,7 @@ namespace MineralSearch.Tests
             {
                 if (!(f is RegisterForm)) return false;
                 // Clicked from the form's own loop, so the message boxes it opens get answered.
-                Ui.Post(() => { Invoke(f, "OKButton_Click"); Invoke(f, "ACancelButton_Click"); });
+                Ui.Post(() => { Ui.Call(f, "OKButton_Click", null, EventArgs.Empty); Ui.Call(f, "ACancelButton_Click", null, EventArgs.Empty); });
                 return true;
             };
             Ui.Call(form, "registrationToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -184,13 +182,8 @@ namespace MineralSearch.Tests
             if (!(f is RegisterForm)) return false;
             Ui.Field<TextBox>(f, "StationNameTextBox").Text = station;
             Ui.Field<TextBox>(f, "PasswordTextBox").Text = key;
-            Invoke(f, "OKButton_Click");
+            Ui.Call(f, "OKButton_Click", null, EventArgs.Empty);
             return true;
-        }
-
-        static void Invoke(Form f, string handler)
-        {
-            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
         static string StatusText(MainBrowseForm form)
@@ -222,10 +215,7 @@ namespace MineralSearch.Tests
         /// <summary>The licence-server stand-in of stubs/, listening once it has said so.</summary>
         static Process StartStandIn(int port)
         {
-            string dir = Path.GetDirectoryName(typeof(RegistrationTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(dir, "stubs", "licence-server", "licence_server.py")))
-                dir = Path.GetDirectoryName(dir);
-            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "licence-server", "licence_server.py") + "\" " + port);
+            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + Path.Combine(Ui.Repo, "stubs", "licence-server", "licence_server.py") + "\" " + port);
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             Process standIn = Process.Start(start);

@@ -30,6 +30,11 @@ namespace MineralSearch.Tests
         internal static Exception Unhandled;
 
         internal static string Home { get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal); } }
+        /// <summary>The folder of MineralSearch.exe and of the tests, and the repository.</summary>
+        internal static readonly string ExeFolder = Path.GetDirectoryName(typeof(MainBrowseForm).Assembly.Location);
+        internal static readonly string Repo = Path.GetFullPath(Path.Combine(ExeFolder, "../../../../.."));
+        /// <summary>The starter store that the first start copies into the user folder.</summary>
+        internal static readonly string[] Store = { "MinSearchMain.data", "MinSearchMain.indx", "MinSearchImages.data", "MinSearchImages.indx" };
         internal static string UserFolder { get { return Path.Combine(Home, "MineralSearch4") + Path.DirectorySeparatorChar; } }
 
         static Ui()
@@ -97,8 +102,10 @@ namespace MineralSearch.Tests
             Pump.BeginInvoke(work);
         }
 
+        /// <summary>Runs work on the UI thread; there itself, as in a dialog's answer, at once.</summary>
         internal static T Run<T>(Func<T> work)
         {
+            if (!Pump.InvokeRequired) return work();
             T result = default(T);
             Exception error = null;
             IAsyncResult call = Pump.BeginInvoke((MethodInvoker)(() => { try { result = work(); } catch (Exception e) { error = e; } }));
@@ -131,6 +138,46 @@ namespace MineralSearch.Tests
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             return Run(() => { try { return m.Invoke(target, args); } catch (TargetInvocationException e) { throw e.InnerException; } });
+        }
+
+        /// <summary>Raises a control's own event method (OnClick, OnKeyDown, OnMouseClick ...) on the
+        /// UI thread, as the control does when the user clicks or types.</summary>
+        internal static void Fire(object control, string method, EventArgs e)
+        {
+            MethodInfo m = null;
+            for (Type t = control.GetType(); m == null; t = t.BaseType)
+                m = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, new[] { e.GetType() }, null);
+            Run(() => { try { m.Invoke(control, new object[] { e }); } catch (TargetInvocationException x) { throw x.InnerException; } });
+        }
+
+        internal static void Click(object form, string control)
+        {
+            Fire(Field<Control>(form, control), "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Starts a handler on the UI thread that opens the modal window T, and returns
+        /// that window while it is open.</summary>
+        internal static T Open<T>(object target, string handler, params object[] args) where T : Form
+        {
+            T opened = null;
+            Func<Form, bool> outer = OnDialog;
+            OnDialog = f => { if (opened == null && f is T) { opened = (T)f; return true; } return outer != null && outer(f); };
+            Post(() => Call(target, handler, args));
+            for (int i = 0; i < 200 && opened == null; i++) Thread.Sleep(50);
+            OnDialog = outer;
+            if (opened == null) throw new Exception(typeof(T).Name + " did not open. Messages: " + string.Join(" / ", Messages));
+            return opened;
+        }
+
+        /// <summary>Types a file name into the open or save dialog and accepts it, as a user types
+        /// it and presses Open or Save; false for any other form.</summary>
+        internal static bool ChooseFile(Form f, string fileName)
+        {
+            if (f.GetType().Name != "DialogForm") return false;
+            object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = fileName;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            return true;
         }
 
         internal static T Field<T>(object target, string name)
@@ -166,19 +213,24 @@ namespace MineralSearch.Tests
             Run(() => OpenForms().ForEach(f => { if (!(f is MainBrowseForm)) f.Dispose(); }));
         }
 
-        /// <summary>Gives the user a new user folder holding the starter store, as the first-run
-        /// copy leaves it. Under the test host the program's start folder is the host's, so the
-        /// copy is made here from the folder of MineralSearch.exe.</summary>
-        internal static void NewUser()
+        /// <summary>A user who has never started the program: no user folder, no registration.</summary>
+        internal static void EmptyUser()
         {
             CloseAll();
             if (Directory.Exists(UserFolder)) Directory.Delete(UserFolder, true);
             string ProgramData = Path.Combine(Home, "MinSearchProgramData");
             if (Directory.Exists(ProgramData)) Directory.Delete(ProgramData, true);
+        }
+
+        /// <summary>Gives the user a new user folder holding the starter store, as the first-run
+        /// copy leaves it (StartTests sees the program's own copy), from the folder of
+        /// MineralSearch.exe.</summary>
+        internal static void NewUser()
+        {
+            EmptyUser();
             Directory.CreateDirectory(UserFolder);
-            string exeDir = Path.GetDirectoryName(typeof(MainBrowseForm).Assembly.Location);
-            foreach (string name in new[] { "MinSearchMain.data", "MinSearchMain.indx", "MinSearchImages.data", "MinSearchImages.indx" })
-                File.Copy(Path.Combine(exeDir, name), UserFolder + name);
+            foreach (string name in Store)
+                File.Copy(Path.Combine(ExeFolder, name), UserFolder + name);
         }
 
         /// <summary>Starts the main window as the program does; with fresh, as a new user.</summary>

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -88,15 +86,15 @@ namespace MineralSearch.Tests
             string folder = Path.Combine(Ui.Home, "MinSearchImages") + "/";
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
-            File.Copy(Path.Combine(DataFolder(), "Pat.txt"), folder + "Pat.txt");
+            File.Copy(Path.Combine(DataFolder, "Pat.txt"), folder + "Pat.txt");
             MainBrowseForm form = Ui.StartMain();
             KeyEventArgs ctrlAltI = new KeyEventArgs(Keys.Control | Keys.Alt | Keys.I);
 
             Ui.Call(form, "MainBrowseForm_KeyDown", form, ctrlAltI);
             string missing = Ui.Messages.Last();
             foreach (string file in new[] { "Captions.txt", "Glossary.txt", "Locale.txt" })
-                File.Copy(Path.Combine(DataFolder(), file), folder + file);
-            foreach (string jpg in Directory.GetFiles(DataFolder(), "*.jpg"))
+                File.Copy(Path.Combine(DataFolder, file), folder + file);
+            foreach (string jpg in Directory.GetFiles(DataFolder, "*.jpg"))
                 File.WriteAllBytes(folder + Path.GetFileName(jpg), MineralPicture);
             File.AppendAllText(folder + "Glossary.txt", "\"Testword\";\"A word of this test.\"\r\n");
             File.AppendAllText(folder + "Locale.txt", "Testland\r\n");
@@ -127,14 +125,9 @@ namespace MineralSearch.Tests
             Ui.OnDialog = f =>
             {
                 if (f is UserSetupForm)
-                    Ui.Post(() => { f.GetType().GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); f.Close(); });
+                    Ui.Post(() => { Ui.Call(f, button, null, EventArgs.Empty); f.Close(); });
                 else if (f.GetType().Name == "DialogForm")
-                    Ui.Post(() =>
-                    {
-                        f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = pick;
-                        f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                        if (vanish) File.Delete(pick);
-                    });
+                    Ui.Post(() => { Ui.ChooseFile(f, pick); if (vanish) File.Delete(pick); });
                 else
                     return false;
                 return true;
@@ -196,9 +189,6 @@ namespace MineralSearch.Tests
 
         /// <summary>The repository's data/ folder: the starter store's text and pictures in the
         /// format of the data import.</summary>
-        static string DataFolder([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "data"));
-        }
+        static readonly string DataFolder = Path.Combine(Ui.Repo, "data");
     }
 }
