@@ -409,6 +409,5 @@ namespace MineralSearch.Tests
         {
             return Ui.Run(() => new CatalogList(main).GetCatListCount());
         }
-
     }
 }
