@@ -346,16 +346,23 @@ namespace MineralSearch
             }
             else
             {
-                // The checkboxes are only ever set true here and are never cleared for a non-empty
-                // type. A box stays checked from an earlier mineral unless ClearScreen or the
-                // empty-type branch reset it.
+                // Each checkbox is checked when its letter appears in the type and cleared
+                // otherwise.
                 if (SomeType.Contains("c"))
                 {
                     this.DatabaseCommonCheckBox.Checked = true;
                 }
+                else
+                {
+                    this.DatabaseCommonCheckBox.Checked = false;
+                }
                 if (SomeType.Contains("g"))
                 {
                     this.DatabaseGemCheckBox.Checked = true;
+                }
+                else
+                {
+                    this.DatabaseGemCheckBox.Checked = false;
                 }
             }
 
@@ -826,7 +833,7 @@ namespace MineralSearch
             }
 
             // There are ten image slots, 0-9. Moving right past slot 9, or onto a slot with a
-            // negative id, wraps back to slot 0.
+            // zero or negative id, wraps back to slot 0.
             if (this.CurrentImageIndex + 1 >= 10)
             {
                 this.CurrentImageIndex = 0;
@@ -834,9 +841,8 @@ namespace MineralSearch
             else
             {
                 this.CurrentImageIndex++;
-                // A slot holding exactly 0 is not skipped here. ShowImageFromIndex then shows the
-                // no-image state for it.
-                if (this.MineralForImages.ImageNumbers[this.CurrentImageIndex] < 0)
+                // A slot holding 0 or less is unused, so paging wraps back to slot 0.
+                if (this.MineralForImages.ImageNumbers[this.CurrentImageIndex] <= 0)
                 {
                     this.CurrentImageIndex = 0;
                 }
