@@ -366,9 +366,9 @@ namespace MineralSearch
             {
                 return true;
             }
-            // Split takes every colon, so a value that itself contains ':' keeps only the text up
-            // to its first colon, as in "X-RadNetTime: 12:30" stored as "12".
-            var w = line.Split(':');
+            // Split stops at the first colon, so a value that itself contains ':' is kept whole,
+            // as in "X-RadNetTime: 12:30" stored as "12:30".
+            var w = line.Split(new char[] { ':' }, 2);
             if (w.Length < 2)
             {
                 return true;
