@@ -464,7 +464,10 @@ namespace MineralSearch
             {
                 return null;
             }
-            NewImage = (Image)Image.FromStream(DisplayMemStream);
+            using (Image StreamImage = Image.FromStream(DisplayMemStream))
+            {
+                NewImage = new Bitmap(StreamImage);
+            }
             return NewImage;
         }
 
