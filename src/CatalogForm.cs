@@ -3172,6 +3172,7 @@ namespace MineralSearch
 			//
 			DialogResult		DResult;
 			//
+			printDialog1.Document = printDocument1;
 			DResult = printDialog1.ShowDialog();
 			if (DResult == DialogResult.Cancel)
 				{
