@@ -708,7 +708,7 @@ namespace MineralSearch
                         if (Specs.Value == true)
                             TempString = TempString + TempCatalog.Value.ToString("N2") + "\t";
                         if (Specs.Notes == true)
-                            TempString = TempString + TempCatalog.Notes.Replace("\t", "") + "\t";
+                            TempString = TempString + TempCatalog.Notes.Replace("\t", "").Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ') + "\t";
                         if (Specs.DateAcquired == true)
                         {
                             string T1 = TempCatalog.DateAcquired.ToString("d");
