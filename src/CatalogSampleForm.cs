@@ -60,6 +60,7 @@ private void closeToolStripMenuItem_Click(object sender, EventArgs e)
 private void PrintButton_Click(object sender, EventArgs e)
 {
    printDocument1.DocumentName = "Mineral Search Property Catalog Sample";
+   printDialog1.Document = printDocument1;
 
    if( DialogResult.Cancel == printDialog1.ShowDialog() )
       return;
