@@ -719,8 +719,10 @@ namespace MineralSearch {
 						double UpperBound = SearchSpec.Birefringe + SearchSpec.BirefringeVariance + 0.0001;
 						double LowerBound = SearchSpec.Birefringe - SearchSpec.BirefringeVariance - 0.0001;
 						// Because absolute values are compared, a mineral range such as
-						// -0.02..-0.01 is tested as if it were 0.02..0.01.
-						if (Math.Abs(ThisMinImage.BirefringenceMin) > UpperBound || Math.Abs(ThisMinImage.BirefringenceMax) < LowerBound)
+						// -0.02..-0.01 is tested as if it were 0.01..0.02.
+						double AbsLow = Math.Min(Math.Abs(ThisMinImage.BirefringenceMin), Math.Abs(ThisMinImage.BirefringenceMax));
+						double AbsHigh = Math.Max(Math.Abs(ThisMinImage.BirefringenceMin), Math.Abs(ThisMinImage.BirefringenceMax));
+						if (AbsLow > UpperBound || AbsHigh < LowerBound)
 							continue;
 						}
 					if (SearchSpec.Dispersion >= 0) {
@@ -1668,7 +1670,7 @@ namespace MineralSearch {
 				// The exported names restart without a suffix for the first one, then continue 2,
 				// 3 and so on, matching the import naming.
 				for (int j = StartingNumber; j < 10; j++) {
-					if (OM.ImageNumbers[j] < 0)
+					if (OM.ImageNumbers[j] <= 0)
 						break;
 					string FileExtra;
 					if (FileCount == 1)
