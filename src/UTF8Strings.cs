@@ -110,10 +110,17 @@ namespace MineralSearch
                         }
                         if ((InBytes[i] & 192) == 192)
                         {
-                            //tripple bytes char not coded
+                            //tripple bytes char
                             if ((InBytes[i] & 240) == 224) //111000
                             {
-                                return "";
+                                if (i + 2 >= MaxLen) return "";
+                                char TopBits = (char)(InBytes[i] & 15);
+                                char MidBits = (char)(InBytes[i + 1] & 63);
+                                char LowBits = (char)(InBytes[i + 2] & 63);
+                                char TripleVal = (char)(TopBits << 12 | MidBits << 6 | LowBits);
+                                InString.Append(TripleVal);
+                                i += 2; //second and third bytes used
+                                continue;
                             }
                             //no reasonable sdr chars double byte
                             if ((InBytes[i] & 224) == 192) //110000
