@@ -3220,6 +3220,7 @@ namespace MineralSearch
         private void PrintButton_Click(object sender, EventArgs e)
         {
             // Cancel returns before anything is captured.
+            printDialog1.Document = printDocument1;
             if (DialogResult.Cancel == printDialog1.ShowDialog())
             {
                 return;

@@ -459,6 +459,7 @@ namespace MineralSearch
             printDocument1.DocumentName = "Mineral Search Glossary Definition";
 
             // When the dialog is cancelled, nothing is printed and the wrapped lines are dropped.
+            printDialog1.Document = printDocument1;
             if (DialogResult.Cancel == printDialog1.ShowDialog())
             {
                 WrapArray = null;

@@ -1357,6 +1357,7 @@ namespace MineralSearch
 		private void PrintButton_Click(object sender, EventArgs e)
 		{
 			printDocument1.DocumentName = "Mineral Search Periodic Table";
+			printDialog1.Document = printDocument1;
 			if (DialogResult.Cancel == printDialog1.ShowDialog())
 			{
 				return;

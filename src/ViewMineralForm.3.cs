@@ -262,6 +262,7 @@ namespace MineralSearch
         private void PrintButton_Click(object sender, EventArgs e)
         {
             printDocument1.DocumentName = "Mineral Search View Mineral Screen";
+            printDialog1.Document = printDocument1;
 
             if (DialogResult.Cancel == printDialog1.ShowDialog())
             {
