@@ -669,7 +669,10 @@ namespace MineralSearch {
             if (!ECData.ReadStreamFromBlocks(DisplayMemStream, ImageName)) { return null; }
             // Image.FromStream decodes from the stream's current contents, so the length reset and
             // seek above must come first; the stream is shared across calls.
-            TestImage = Image.FromStream(DisplayMemStream);
+            using (Image StreamImage = Image.FromStream(DisplayMemStream))
+            {
+                TestImage = new Bitmap(StreamImage);
+            }
             return TestImage;
         }   //  Function GetOneImage
     }
