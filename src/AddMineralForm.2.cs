@@ -397,9 +397,9 @@ namespace MineralSearch
 
             if (MineralForImages == null) return;
 
-            // Slot 9 holding a number of zero or more means all ten image slots are used, so no
+            // Slot 9 holding a number above zero means all ten image slots are used, so no
             // dialog is shown.
-            if (MineralForImages.ImageNumbers != null && MineralForImages.ImageNumbers[9] >= 0)
+            if (MineralForImages.ImageNumbers != null && MineralForImages.ImageNumbers[9] > 0)
             {
                 MessageBox.Show("A maximum of 10 images can be added to the mineral record.", "Mineral Search", MessageBoxButtons.OK);
                 return;

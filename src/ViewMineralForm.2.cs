@@ -281,7 +281,7 @@ namespace MineralSearch
             else
             {
                 CurrentImageIndex++;
-                if (MineralForImages.ImageNumbers[CurrentImageIndex] < 0)
+                if (MineralForImages.ImageNumbers[CurrentImageIndex] <= 0)
                 {
                     // if this one has no images, restart the cycle at the very beginning
                     CurrentImageIndex = 0;
