@@ -154,6 +154,30 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
+        public void PickingAnAddedMineralAfterAnUnsavedOneChecksOnlyTheDatabasesItIsIn()
+        {
+            MainBrowseForm main;
+            AddMineralForm add = StartWithTestite(out main);
+            Func<string, CheckBox> box = name => (CheckBox)Ui.Field<Control>(add, name);
+            Ui.Run(() => { box("DatabaseCommonCheckBox").Checked = true; box("DatabaseGemCheckBox").Checked = true; });
+            Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
+            Name(add, "Otherite");
+            Ui.Run(() => box("DatabaseCommonCheckBox").Checked = true);
+            Ui.Call(add, "NewRecordButton_Click", null, EventArgs.Empty);
+            Pick(add, "Testite");
+            // A bad entry is left unsaved, so the list does not clear the screen first.
+            Ui.Type(add, "SpecGravMinTextBox", "x");
+            Ui.Call(add, "SpecGravMinTextBox_Leave", null, EventArgs.Empty);
+            Pick(add, "Otherite");
+            bool[] shown = Ui.Run(() => new[] { box("DatabaseCommonCheckBox").Checked, box("DatabaseGemCheckBox").Checked });
+            Ui.Close(add);
+            Ui.Close(main);
+
+            Assert.Equal(new[] { true, false }, shown);
+            Assert.Null(Ui.Unhandled);
+        }
+
+        [Fact]
         public void RenameThatChangesOnlyCaseOrThatSavingRefusesKeepsTheMineral()
         {
             MainBrowseForm main;

@@ -238,7 +238,11 @@ namespace MineralSearch.Tests
         [Fact]
         public void ExportWritesTheChosenFieldsOfEveryRecordToATabSeparatedFile()
         {
-            CatalogForm cat = StartCatalog(out MainBrowseForm main, Quartz, Calcite);
+            CatalogForm cat = StartCatalog(out MainBrowseForm main);
+            Type(cat, Quartz);
+            Ui.Run(() => Ui.Field<Control>(cat, "NotesTextBox").Text = "From a vug,\r\nwith calcite");
+            Ui.Call(cat, "NewRecordButton_Click", null, EventArgs.Empty);
+            Enter(cat, Calcite);
             string file = Path.Combine(Ui.Home, "catalog export.txt");
             if (File.Exists(file)) File.Delete(file);
             Handle = f =>
@@ -247,6 +251,7 @@ namespace MineralSearch.Tests
                 {
                     ((CheckBox)Ui.Field<Control>(f, "LocalityCheckBox")).Checked = false;
                     ((CheckBox)Ui.Field<Control>(f, "CostCheckBox")).Checked = true;
+                    ((CheckBox)Ui.Field<Control>(f, "NotesCheckBox")).Checked = true;
                     ((CheckBox)Ui.Field<Control>(f, "DateAcquiredCheckBox")).Checked = true;
                     return Later(f, () => Ui.Call(f, "ExportButton_Click", null, EventArgs.Empty));
                 }
@@ -256,9 +261,9 @@ namespace MineralSearch.Tests
             CloseAll(cat, main);
 
             Assert.Equal(new[] {
-                "Mineral Name\tSpecimen Name\tID\tCost\tDate Acquired\t",
-                "Quartz\tAmethyst\tQ1\t12.50\t5/21/1997\t",
-                "Calcite\tDogtooth\tC2\t30.00\t3/15/2005\t" }, File.ReadAllLines(file));
+                "Mineral Name\tSpecimen Name\tID\tCost\tNotes\tDate Acquired\t",
+                "Quartz\tAmethyst\tQ1\t12.50\tFrom a vug, with calcite\t5/21/1997\t",
+                "Calcite\tDogtooth\tC2\t30.00\t\t3/15/2005\t" }, File.ReadAllLines(file));
         }
 
         [Fact]

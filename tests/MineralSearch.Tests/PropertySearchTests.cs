@@ -132,6 +132,28 @@ namespace MineralSearch.Tests
         }
 
         [Fact]
+        public void BirefringenceFindsAnAddedMineralStoredWithANegativeRange()
+        {
+            MainBrowseForm main = Ui.StartMain();
+            AddMineralForm add = Ui.Open<AddMineralForm>(main, "AddMineralButton_Click", null, EventArgs.Empty);
+            Ui.Type(add, "MineralNameTextBox", "Testite");
+            Ui.Call(add, "MineralNameTextBox_Leave", null, EventArgs.Empty);
+            Ui.Run(() => ((CheckBox)Ui.Field<Control>(add, "DatabaseCommonCheckBox")).Checked = true);
+            Ui.Type(add, "BirefringeMinTextBox", "-0.038");
+            Ui.Type(add, "BirefringeMaxTextBox", "-0.018");
+            Ui.Call(add, "CloseButton_Click", null, EventArgs.Empty);
+            Ui.Settle();
+            PropertySearchForm form = Open(main);
+            Ui.Type(form, "BiRefringeTextBox", "0.02");
+            Ui.Click(form, "FindMineralsButton");
+            Ui.Settle();
+            string[] found = Ui.Shown(main);
+            Ui.Close(main);
+
+            Assert.Contains("Testite", found);
+        }
+
+        [Fact]
         public void NoMatchAsksToRefineYesKeepsTheWindowAndNoClearsIt()
         {
             MainBrowseForm main = Ui.StartMain();
