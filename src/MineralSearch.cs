@@ -80,10 +80,7 @@ namespace MineralSearch
     public partial class ViewMineralForm : Form
     {
         /// <summary>
-        /// Designer-style layout for the mineral viewer window. Several menu item names do not
-        /// match their captions: the item captioned Print is named sortToolStripMenuItem, the Sort
-        /// menu is somethingToolStripMenuItem, and the Dana sort is elseToolStripMenuItem, so go by
-        /// captions and handlers.
+        /// Designer-style layout for the mineral viewer window.
         /// </summary>
         private void InitializeComponent()
         {
@@ -118,10 +115,10 @@ namespace MineralSearch
             this.editCaptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ECMainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.somethingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.elseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sortDatabaseByDanaNumberToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sortDatabaseByNameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mineralToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addAMineralToDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -414,7 +411,7 @@ namespace MineralSearch
             // 
             this.ECMainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.viewToolStripMenuItem,
-            this.somethingToolStripMenuItem,
+            this.sortToolStripMenuItem,
             this.mineralToolStripMenuItem,
             this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem});
@@ -427,18 +424,18 @@ namespace MineralSearch
             // viewToolStripMenuItem
             // 
             this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.sortToolStripMenuItem,
+            this.printToolStripMenuItem,
             this.closeToolStripMenuItem});
             this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
             this.viewToolStripMenuItem.Size = new System.Drawing.Size(44, 24);
             this.viewToolStripMenuItem.Text = "&File";
             // 
-            // sortToolStripMenuItem
+            // printToolStripMenuItem
             // 
-            this.sortToolStripMenuItem.Name = "sortToolStripMenuItem";
-            this.sortToolStripMenuItem.Size = new System.Drawing.Size(114, 24);
-            this.sortToolStripMenuItem.Text = "&Print";
-            this.sortToolStripMenuItem.Click += new System.EventHandler(this.sortToolStripMenuItem_Click);
+            this.printToolStripMenuItem.Name = "printToolStripMenuItem";
+            this.printToolStripMenuItem.Size = new System.Drawing.Size(114, 24);
+            this.printToolStripMenuItem.Text = "&Print";
+            this.printToolStripMenuItem.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
@@ -447,21 +444,21 @@ namespace MineralSearch
             this.closeToolStripMenuItem.Text = "&Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
-            // somethingToolStripMenuItem
+            // sortToolStripMenuItem
             // 
-            this.somethingToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.elseToolStripMenuItem,
+            this.sortToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sortDatabaseByDanaNumberToolStripMenuItem,
             this.sortDatabaseByNameToolStripMenuItem});
-            this.somethingToolStripMenuItem.Name = "somethingToolStripMenuItem";
-            this.somethingToolStripMenuItem.Size = new System.Drawing.Size(48, 24);
-            this.somethingToolStripMenuItem.Text = "&Sort";
+            this.sortToolStripMenuItem.Name = "sortToolStripMenuItem";
+            this.sortToolStripMenuItem.Size = new System.Drawing.Size(48, 24);
+            this.sortToolStripMenuItem.Text = "&Sort";
             // 
-            // elseToolStripMenuItem
+            // sortDatabaseByDanaNumberToolStripMenuItem
             // 
-            this.elseToolStripMenuItem.Name = "elseToolStripMenuItem";
-            this.elseToolStripMenuItem.Size = new System.Drawing.Size(258, 24);
-            this.elseToolStripMenuItem.Text = "Database by &Dana Number";
-            this.elseToolStripMenuItem.Click += new System.EventHandler(this.elseToolStripMenuItem_Click);
+            this.sortDatabaseByDanaNumberToolStripMenuItem.Name = "sortDatabaseByDanaNumberToolStripMenuItem";
+            this.sortDatabaseByDanaNumberToolStripMenuItem.Size = new System.Drawing.Size(258, 24);
+            this.sortDatabaseByDanaNumberToolStripMenuItem.Text = "Database by &Dana Number";
+            this.sortDatabaseByDanaNumberToolStripMenuItem.Click += new System.EventHandler(this.sortDatabaseByDanaNumberToolStripMenuItem_Click);
             // 
             // sortDatabaseByNameToolStripMenuItem
             // 

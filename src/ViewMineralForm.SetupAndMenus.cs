@@ -323,13 +323,13 @@ namespace MineralSearch
         }
 
         // ***
-        private void sortToolStripMenuItem_Click(object sender, EventArgs e)
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PrintButton_Click(sender, e);
         }
 
         // ***
-        private void elseToolStripMenuItem_Click(object sender, EventArgs e)
+        private void sortDatabaseByDanaNumberToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SortByDanaMenuItem_Click(sender, e);
         }

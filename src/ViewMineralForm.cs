@@ -201,10 +201,10 @@ namespace MineralSearch
 		private System.Windows.Forms.ToolStripMenuItem editCaptionToolStripMenuItem;
 		private System.Windows.Forms.MenuStrip ECMainMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem sortToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem somethingToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem elseToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem sortToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem sortDatabaseByDanaNumberToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem sortDatabaseByNameToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem glossaryToolStripMenuItem;
