@@ -18,7 +18,7 @@ namespace MineralSearch
       private System.Windows.Forms.PictureBox MainPictureBox;
       private System.Windows.Forms.MenuStrip menuStrip1;
       private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-      private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+      private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
       private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
       private System.Windows.Forms.Button PrintButton;
       private System.Drawing.Printing.PrintDocument printDocument1;
@@ -128,7 +128,7 @@ private void PrintButton_Click(object sender, EventArgs e)
 
 
 //--------------------------------------------------------------------------------
-private void toolStripMenuItem2_Click(object sender, EventArgs e)
+private void printToolStripMenuItem_Click(object sender, EventArgs e)
 {
   PrintButton_Click( sender, e );
 }
@@ -157,7 +157,7 @@ private void toolStripMenuItem2_Click(object sender, EventArgs e)
          MainPictureBox = new System.Windows.Forms.PictureBox();
          menuStrip1 = new System.Windows.Forms.MenuStrip();
          fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-         toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+         printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          printDocument1 = new System.Drawing.Printing.PrintDocument();
          printDialog1 = new System.Windows.Forms.PrintDialog();
@@ -243,17 +243,17 @@ private void toolStripMenuItem2_Click(object sender, EventArgs e)
          // 
          // fileToolStripMenuItem
          // 
-         fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripMenuItem2, closeToolStripMenuItem });
+         fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { printToolStripMenuItem, closeToolStripMenuItem });
          fileToolStripMenuItem.Name = "fileToolStripMenuItem";
          fileToolStripMenuItem.Size = new System.Drawing.Size(44, 24);
          fileToolStripMenuItem.Text = "&File";
          // 
-         // toolStripMenuItem2
+         // printToolStripMenuItem
          // 
-         toolStripMenuItem2.Name = "toolStripMenuItem2";
-         toolStripMenuItem2.Size = new System.Drawing.Size(114, 24);
-         toolStripMenuItem2.Text = "&Print";
-         toolStripMenuItem2.Click += toolStripMenuItem2_Click;
+         printToolStripMenuItem.Name = "printToolStripMenuItem";
+         printToolStripMenuItem.Size = new System.Drawing.Size(114, 24);
+         printToolStripMenuItem.Text = "&Print";
+         printToolStripMenuItem.Click += printToolStripMenuItem_Click;
          // 
          // closeToolStripMenuItem
          // 
