@@ -72,7 +72,7 @@ namespace MineralSearch
         /// <summary>
         /// Same action as Ctrl and the plus key in the KeyDown handler.
         /// </summary>
-        private void ZoomNenuPlus_Click(object sender, EventArgs e)
+        private void ZoomMenuPlus_Click(object sender, EventArgs e)
         {
             ScaleScreenUp();
         }
@@ -80,7 +80,7 @@ namespace MineralSearch
         /// <summary>
         /// Same action as Ctrl and the minus key in the KeyDown handler.
         /// </summary>
-        private void ZoomNenuMinus_Click(object sender, EventArgs e)
+        private void ZoomMenuMinus_Click(object sender, EventArgs e)
         {
             ScaleScreenDown();
         }
@@ -108,8 +108,8 @@ namespace MineralSearch
             ZoomMenuPlus.Text = "Zoom &In";
             ZoomMenuMinus.Text = "Zoom &Out";
             ZoomMenuHelp.Text = "Zoom &Help";
-            ZoomMenuPlus.Click += ZoomNenuPlus_Click;
-            ZoomMenuMinus.Click += ZoomNenuMinus_Click;
+            ZoomMenuPlus.Click += ZoomMenuPlus_Click;
+            ZoomMenuMinus.Click += ZoomMenuMinus_Click;
             ZoomMenuHelp.Click += ZoomHelpMenu_Click;
 
             // MainMenuStrip was set to menuStrip1 in InitializeComponent. The Zoom menu is

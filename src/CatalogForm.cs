@@ -237,12 +237,12 @@ namespace MineralSearch
 			AddZoomMenu();
             }
 
-        private void ZoomNenuPlus_Click(object sender, EventArgs e)
+        private void ZoomMenuPlus_Click(object sender, EventArgs e)
 			{
 			ScaleScreenUp();
 			}
 
-        private void ZoomNenuMinus_Click(object sender, EventArgs e)
+        private void ZoomMenuMinus_Click(object sender, EventArgs e)
 			{
 			ScaleScreenDown();
 			}
@@ -275,10 +275,10 @@ namespace MineralSearch
 
 			PlusTSMI = new ToolStripMenuItem();
 			PlusTSMI.Text = "Zoom &In";
-			PlusTSMI.Click += new System.EventHandler(ZoomNenuPlus_Click);
+			PlusTSMI.Click += new System.EventHandler(ZoomMenuPlus_Click);
 			MinusTSMI = new ToolStripMenuItem();
 			MinusTSMI.Text = "Zoom &Out";
-			MinusTSMI.Click += new System.EventHandler(ZoomNenuMinus_Click);
+			MinusTSMI.Click += new System.EventHandler(ZoomMenuMinus_Click);
 			HelpTSMI = new ToolStripMenuItem();
 			HelpTSMI.Text = "Zoom &Help";
 			HelpTSMI.Click += new System.EventHandler(ZoomHelpMenu_Click);

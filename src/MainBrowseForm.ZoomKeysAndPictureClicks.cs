@@ -65,12 +65,12 @@ namespace MineralSearch
 
         #region Zoom_Menu
 
-        private void ZoomNenuPlus_Click(object sender, EventArgs e)
+        private void ZoomMenuPlus_Click(object sender, EventArgs e)
         {
             ScaleScreenUp();
         }
 
-        private void ZoomNenuMinus_Click(object sender, EventArgs e)
+        private void ZoomMenuMinus_Click(object sender, EventArgs e)
         {
             ScaleScreenDown();
         }
@@ -95,8 +95,8 @@ namespace MineralSearch
             zoomInMenu.Text = "Zoom &In";
             zoomOutMenu.Text = "Zoom &Out";
             zoomHelpMenu.Text = "Zoom &Help";
-            zoomInMenu.Click += new EventHandler(this.ZoomNenuPlus_Click);
-            zoomOutMenu.Click += new EventHandler(this.ZoomNenuMinus_Click);
+            zoomInMenu.Click += new EventHandler(this.ZoomMenuPlus_Click);
+            zoomOutMenu.Click += new EventHandler(this.ZoomMenuMinus_Click);
             zoomHelpMenu.Click += new EventHandler(this.ZoomHelpMenu_Click);
             MenuStrip1.Items.Add(zoomMenu);
             zoomMenu.DropDownItems.AddRange(new ToolStripItem[] { zoomInMenu, zoomOutMenu, zoomHelpMenu } );

@@ -69,11 +69,11 @@ namespace MineralSearch
             // AddZoomMenu needs MainMenuStrip, which InitializeComponent assigns.
             AddZoomMenu();
         }
-        void ZoomNenuPlus_Click(object sender, EventArgs e)
+        void ZoomMenuPlus_Click(object sender, EventArgs e)
         {
             ScaleScreenUp();
         }
-        void ZoomNenuMinus_Click(object sender, EventArgs e)
+        void ZoomMenuMinus_Click(object sender, EventArgs e)
         {
             ScaleScreenDown();
         }
@@ -86,25 +86,25 @@ namespace MineralSearch
         void AddZoomMenu()
         {
             ToolStripMenuItem ZoomMenuItem = new ToolStripMenuItem();
-            ToolStripMenuItem ZoomMenuNenuPlus = new ToolStripMenuItem();
-            ToolStripMenuItem ZoomNenuMinus = new ToolStripMenuItem();
-            ToolStripMenuItem ZoomNenuHelp = new ToolStripMenuItem();
+            ToolStripMenuItem ZoomMenuPlus = new ToolStripMenuItem();
+            ToolStripMenuItem ZoomMenuMinus = new ToolStripMenuItem();
+            ToolStripMenuItem ZoomMenuHelp = new ToolStripMenuItem();
 
             // The leading spaces push the Zoom menu away from the Help item before it.
             ZoomMenuItem.Text = "             &Zoom";
-            ZoomMenuNenuPlus.Text = "Zoom &In";
-            ZoomNenuMinus.Text = "Zoom &Out";
-            ZoomNenuHelp.Text = "Zoom &Help";
+            ZoomMenuPlus.Text = "Zoom &In";
+            ZoomMenuMinus.Text = "Zoom &Out";
+            ZoomMenuHelp.Text = "Zoom &Help";
 
-            ZoomMenuNenuPlus.Click += ZoomNenuPlus_Click;
-            ZoomNenuMinus.Click += ZoomNenuMinus_Click;
-            ZoomNenuHelp.Click += ZoomHelpMenu_Click;
+            ZoomMenuPlus.Click += ZoomMenuPlus_Click;
+            ZoomMenuMinus.Click += ZoomMenuMinus_Click;
+            ZoomMenuHelp.Click += ZoomHelpMenu_Click;
 
             this.MainMenuStrip.Items.Add(ZoomMenuItem);
             ZoomMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-              ZoomMenuNenuPlus,
-              ZoomNenuMinus,
-              ZoomNenuHelp});
+              ZoomMenuPlus,
+              ZoomMenuMinus,
+              ZoomMenuHelp});
         }
 
         internal void FirstSetup(MainBrowseForm UseForm, string Database)

@@ -62,11 +62,11 @@ namespace MineralSearch
 			AddZoomMenu ();
 		}
 
-		void ZoomNenuPlus_Click (object sender, System.EventArgs e)
+		void ZoomMenuPlus_Click (object sender, System.EventArgs e)
 		{
 			ScaleScreenUp ();
 		}
-		void ZoomNenuMinus_Click (object sender, System.EventArgs e)
+		void ZoomMenuMinus_Click (object sender, System.EventArgs e)
 		{
 			ScaleScreenDown ();
 		}
@@ -80,23 +80,23 @@ namespace MineralSearch
 		private void AddZoomMenu ()
 		{
 			ToolStripMenuItem ZoomMenu = new ToolStripMenuItem ();
-			ToolStripMenuItem ZoomNenuPlus = new ToolStripMenuItem ();
-			ToolStripMenuItem ZoomNenuMinus = new ToolStripMenuItem ();
+			ToolStripMenuItem ZoomMenuPlus = new ToolStripMenuItem ();
+			ToolStripMenuItem ZoomMenuMinus = new ToolStripMenuItem ();
 			ToolStripMenuItem ZoomHelpMenu = new ToolStripMenuItem ();
 			// The leading spaces push this last top-level item away from the others on the menu
 			// bar.
 			ZoomMenu.Text = "             &Zoom";  // Leave space to right align new top item.
-			ZoomNenuPlus.Text = "Zoom &In";
-			ZoomNenuMinus.Text = "Zoom &Out";
+			ZoomMenuPlus.Text = "Zoom &In";
+			ZoomMenuMinus.Text = "Zoom &Out";
 			ZoomHelpMenu.Text = "Zoom &Help";
-			ZoomNenuPlus.Click += ZoomNenuPlus_Click;
-			ZoomNenuMinus.Click += ZoomNenuMinus_Click;
+			ZoomMenuPlus.Click += ZoomMenuPlus_Click;
+			ZoomMenuMinus.Click += ZoomMenuMinus_Click;
 			ZoomHelpMenu.Click += ZoomHelpMenu_Click;
 			// MainMenuStrip must already be assigned by the designer, otherwise this throws.
 			MainMenuStrip.Items.Add (ZoomMenu);
 			ZoomMenu.DropDownItems.AddRange (new ToolStripItem[] {
-				ZoomNenuPlus,
-				ZoomNenuMinus,
+				ZoomMenuPlus,
+				ZoomMenuMinus,
 				ZoomHelpMenu
 			});
 		}

@@ -225,12 +225,12 @@ namespace MineralSearch
 			AddZoomMenu();
 		}
 
-		void ZoomNenuPlus_Click(object sender, EventArgs e)
+		void ZoomMenuPlus_Click(object sender, EventArgs e)
 		{
 			ScaleScreenUp();
 		}
 
-		void ZoomNenuMinus_Click(object sender, EventArgs e)
+		void ZoomMenuMinus_Click(object sender, EventArgs e)
 		{
 			ScaleScreenDown();
 		}
@@ -245,21 +245,21 @@ namespace MineralSearch
 
 		void AddZoomMenu()
 		{
-			ToolStripMenuItem ZoomNenu = new ToolStripMenuItem();
-			ToolStripMenuItem ZoomNenuPlus = new ToolStripMenuItem();
-			ToolStripMenuItem ZoomNenuMinus = new ToolStripMenuItem();
+			ToolStripMenuItem ZoomMenu = new ToolStripMenuItem();
+			ToolStripMenuItem ZoomMenuPlus = new ToolStripMenuItem();
+			ToolStripMenuItem ZoomMenuMinus = new ToolStripMenuItem();
 			ToolStripMenuItem ZoomHelpMenu = new ToolStripMenuItem();
 			// The leading spaces push the Zoom menu to the right of the existing menu items. It is
 			// added at run time, after InitializeComponent has created ECMainMenuStrip.
-			ZoomNenu.Text = "             &Zoom";
-			ZoomNenuPlus.Text = "Zoom &In";
-			ZoomNenuMinus.Text = "Zoom &Out";
+			ZoomMenu.Text = "             &Zoom";
+			ZoomMenuPlus.Text = "Zoom &In";
+			ZoomMenuMinus.Text = "Zoom &Out";
 			ZoomHelpMenu.Text = "Zoom &Help";
-			ZoomNenuPlus.Click += new System.EventHandler(ZoomNenuPlus_Click);
-			ZoomNenuMinus.Click += new System.EventHandler(ZoomNenuMinus_Click);
+			ZoomMenuPlus.Click += new System.EventHandler(ZoomMenuPlus_Click);
+			ZoomMenuMinus.Click += new System.EventHandler(ZoomMenuMinus_Click);
 			ZoomHelpMenu.Click += new System.EventHandler(ZoomHelpMenu_Click);
-			ECMainMenuStrip.Items.Add(ZoomNenu);
-			ZoomNenu.DropDownItems.AddRange(new ToolStripItem[] { ZoomNenuPlus, ZoomNenuMinus, ZoomHelpMenu });
+			ECMainMenuStrip.Items.Add(ZoomMenu);
+			ZoomMenu.DropDownItems.AddRange(new ToolStripItem[] { ZoomMenuPlus, ZoomMenuMinus, ZoomHelpMenu });
 		}
 		
 		internal void FirstTimeSetup(MainBrowseForm UseBrowseForm, bool SortByDana)

@@ -275,9 +275,9 @@ namespace MineralSearch.Tests
             Ui.Call(cat, "SampleButton_Click", null, EventArgs.Empty);
             Ui.Call(cat, "CatHelpButton_Click", null, EventArgs.Empty);
             int width = Ui.Run(() => cat.Width);
-            Ui.Call(cat, "ZoomNenuPlus_Click", null, EventArgs.Empty);
+            Ui.Call(cat, "ZoomMenuPlus_Click", null, EventArgs.Empty);
             int zoomed = Ui.Run(() => cat.Width);
-            Ui.Call(cat, "ZoomNenuMinus_Click", null, EventArgs.Empty);
+            Ui.Call(cat, "ZoomMenuMinus_Click", null, EventArgs.Empty);
             int back = Ui.Run(() => cat.Width);
             CloseAll(cat, main);
 

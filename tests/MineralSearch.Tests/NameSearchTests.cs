@@ -160,7 +160,7 @@ namespace MineralSearch.Tests
             NameSearchForm form = Open(main, new List<string>());
             Ui.Call(form, "helpToolStripMenuItem_Click", null, EventArgs.Empty);
             int width = Ui.Run(() => form.ClientSize.Width);
-            Ui.Call(form, "ZoomNenuPlus_Click", null, EventArgs.Empty);
+            Ui.Call(form, "ZoomMenuPlus_Click", null, EventArgs.Empty);
             int zoomed = Ui.Run(() => form.ClientSize.Width);
             Ui.Call(form, "CloseButton_Click", null, EventArgs.Empty);
             Ui.Settle();
