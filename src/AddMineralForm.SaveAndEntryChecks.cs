@@ -1,4 +1,3 @@
-/*20180725e1*/
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -67,7 +66,7 @@ namespace MineralSearch
             else
                     {
                     try
-                        { //20180725e1
+                        {
                         MinA1.SpecGravMin = double.Parse(this.SpecGravMinTextBox.Text);
                         }
                     catch
@@ -80,7 +79,7 @@ namespace MineralSearch
             else
                 {
                 try
-                    { //20180725e1
+                    {
                     MinA1.SpecGravMax = double.Parse(this.SpecGravMaxTextBox.Text);
                     }
                 catch
@@ -99,7 +98,7 @@ namespace MineralSearch
             else
                     {
                     try
-                        { //20180725e1
+                        {
                         MinA1.MohsMin = double.Parse(this.HardnessMinTextBox.Text);
                         }
                     catch
@@ -112,7 +111,7 @@ namespace MineralSearch
             else
                 {
                 try
-                    { //20180725e1
+                    {
                     MinA1.MohsMax = double.Parse(this.HardnessMaxTextBox.Text);
                     }
                 catch
@@ -133,7 +132,7 @@ namespace MineralSearch
             else
                     {
                     try
-                        { //20180725e1
+                        {
                         MinA1.RefractMin = double.Parse(this.RefractMinTextBox.Text);
                         }
                     catch
@@ -146,7 +145,7 @@ namespace MineralSearch
             else
                 {
                 try
-                    { //20180725e1
+                    {
                     MinA1.RefractMax = double.Parse(this.RefractMaxTextBox.Text);
                     }
                 catch
@@ -165,7 +164,7 @@ namespace MineralSearch
             else
                     {
                     try
-                        { //20180725e1
+                        {
                         MinA1.BirefringenceMin = double.Parse(this.BirefringeMinTextBox.Text);
                         }
                     catch
@@ -178,7 +177,7 @@ namespace MineralSearch
             else
                 {
                 try
-                    { //20180725e1
+                    {
                     MinA1.BirefringenceMax = double.Parse(this.BirefringeMaxTextBox.Text);
                     }
                 catch
@@ -200,7 +199,7 @@ namespace MineralSearch
             else
                     {
                     try
-                        { //20180725e1
+                        {
                         MinA1.DispersionMin = double.Parse(this.DispersionMinTextBox.Text);
                         }
                     catch
@@ -213,7 +212,7 @@ namespace MineralSearch
             else
                 {
                 try
-                    { //20180725e1
+                    {
                     MinA1.DispersionMax = double.Parse(this.DispersionMaxTextBox.Text);
                     }
                 catch
@@ -233,7 +232,7 @@ namespace MineralSearch
             else
                     {
                     try
-                        { //20180725e1
+                        {
                         // Any 'm' or 'M' in the conductivity text is removed before parsing. The
                         // same letter marks a metal through ConductMetalCheckBox.
                         TempString = this.ConductMinTextBox.Text.Replace("m", "");
@@ -250,7 +249,7 @@ namespace MineralSearch
             else
                 {
                 try
-                    { //20180725e1
+                    {
                     TempString = this.ConductMaxTextBox.Text.Replace("m", "");
                     TempString = TempString.Replace("M", "");
                     MinA1.ConductMax = double.Parse(TempString);
@@ -313,9 +312,9 @@ namespace MineralSearch
                 // Null cells are written back as "" so the string casts and Trim below cannot fail
                 // on new or untouched grid rows.
                 if(this.RelatedNamesDataGridView.Rows[i].Cells[0].Value == null)
-                    this.RelatedNamesDataGridView.Rows[i].Cells[0].Value = ""; //20180725e1
+                    this.RelatedNamesDataGridView.Rows[i].Cells[0].Value = "";
                 if(this.RelatedNamesDataGridView.Rows[i].Cells[1].Value == null)
-                    this.RelatedNamesDataGridView.Rows[i].Cells[1].Value = ""; //20180725e1
+                    this.RelatedNamesDataGridView.Rows[i].Cells[1].Value = "";
                 RelName = (string)this.RelatedNamesDataGridView.Rows[i].Cells[0].Value;
                 RelName = RelName.Trim();
 
@@ -339,7 +338,7 @@ namespace MineralSearch
                 this.BrowseForm.MineralList.AddUpdateCopy(MinA1); //Add or update the mineral.
                 this.BrowseForm.SaveMinerals2();
                 // The sound path is the program folder plus "\Save.wav".
-                this.BrowseForm.PlaySound(this.BrowseForm.getProgramPath() + @"\Save.wav"); //20180725e1
+                this.BrowseForm.PlaySound(this.BrowseForm.getProgramPath() + @"\Save.wav");
                 this.ShowMineralByName(MinA1.Name);
                 }
             return true;
@@ -443,7 +442,7 @@ namespace MineralSearch
             CheckEntryWasGood = false;
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -486,7 +485,7 @@ namespace MineralSearch
             InString2 = InString2.Trim();
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -497,7 +496,7 @@ namespace MineralSearch
                 }
             Num2 = -1;
             try
-                { //20180725e1
+                {
                 Num2 = double.Parse(InString2);
                 }
             catch
@@ -537,7 +536,7 @@ namespace MineralSearch
             CheckEntryWasGood = false;
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -574,7 +573,7 @@ namespace MineralSearch
             InString2 = InString2.Trim();
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -585,7 +584,7 @@ namespace MineralSearch
                 }
             Num2 = -1;
             try
-                { //20180725e1
+                {
                 Num2 = double.Parse(InString2);
                 }
             catch
@@ -628,7 +627,7 @@ namespace MineralSearch
             Num1 = -1;
             Num2 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -646,7 +645,7 @@ namespace MineralSearch
             if(InString2 != "")
                 {
                     try
-                        { //20180725e1
+                        {
                         Num2 = double.Parse(InString2);
                         }
                     catch
@@ -689,7 +688,7 @@ namespace MineralSearch
             InString = InString.Trim();
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -707,7 +706,7 @@ namespace MineralSearch
             if(InString2 != "")
                 {
                     try
-                        { //20180725e1
+                        {
                         Num2 = double.Parse(InString2);
                         }
                     catch
@@ -746,7 +745,7 @@ namespace MineralSearch
             CheckEntryWasGood = false;
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -783,7 +782,7 @@ namespace MineralSearch
             InString2 = InString2.Trim();
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -794,7 +793,7 @@ namespace MineralSearch
                 }
             Num2 = -1;
             try
-                { //20180725e1
+                {
                 Num2 = double.Parse(InString2);
                 }
             catch
@@ -832,7 +831,7 @@ namespace MineralSearch
             CheckEntryWasGood = false;
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -871,7 +870,7 @@ namespace MineralSearch
             InString2 = InString2.Trim();
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -882,7 +881,7 @@ namespace MineralSearch
                 }
             Num2 = -1;
             try
-                { //20180725e1
+                {
                 Num2 = double.Parse(InString2);
                 }
             catch
@@ -933,7 +932,7 @@ namespace MineralSearch
             CheckEntryWasGood = false;
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -970,7 +969,7 @@ namespace MineralSearch
             InString2 = InString2.Trim();
             Num1 = -1;
             try
-                { //20180725e1
+                {
                 Num1 = double.Parse(InString);
                 }
             catch
@@ -981,7 +980,7 @@ namespace MineralSearch
                 }
             Num2 = -1;
             try
-                { //20180725e1
+                {
                 Num2 = double.Parse(InString2);
                 }
             catch
