@@ -834,7 +834,7 @@ namespace MineralSearch
 
             // There are ten image slots, 0-9. Moving right past slot 9, or onto a slot with a
             // zero or negative id, wraps back to slot 0.
-            if (this.CurrentImageIndex + 1 >= 10)
+            if (this.CurrentImageIndex + 1 >= OneMineral.ImageArraySize)
             {
                 this.CurrentImageIndex = 0;
             }

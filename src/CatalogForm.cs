@@ -3671,7 +3671,7 @@ namespace MineralSearch
 				}
 			//
 			//
-			if (CurrentImageIndex + 1 >= 10)
+			if (CurrentImageIndex + 1 >= Catalog.ImageArraySize)
 				{
 				// Slot 9 is the last slot, so the next one is slot 0.
 				CurrentImageIndex = 0;

@@ -94,7 +94,7 @@ namespace MineralSearch
             // images never reuse its numbers.
             if (Cat.ImageNumbers != null)
             {
-                for (I = 0; I < 10; I++)
+                for (I = 0; I < Catalog.ImageArraySize; I++)
                 {
                     if (Cat.ImageNumbers[I] < 0)
                         break;
@@ -265,7 +265,7 @@ namespace MineralSearch
                         // 3, 7, -1 give 8.
                         if (TempCatalog.ImageNumbers != null)
                         {
-                            for (I = 0; I < 10; I++)
+                            for (I = 0; I < Catalog.ImageArraySize; I++)
                             {
                                 if (TempCatalog.ImageNumbers[I] < 0)
                                     break;
@@ -743,7 +743,7 @@ namespace MineralSearch
                 Catalog TempCatalog = (Catalog)CatList[I];
                 if (TempCatalog.ImageNumbers == null)
                     continue;
-                for (int ImagePos = 0; ImagePos < 10; ImagePos++)
+                for (int ImagePos = 0; ImagePos < Catalog.ImageArraySize; ImagePos++)
                 {
                     if (TempCatalog.ImageNumbers[ImagePos] < 0)
                         break;

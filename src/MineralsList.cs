@@ -1385,7 +1385,7 @@ namespace MineralSearch {
 			// Raise HighestImageNumber first, so images brought in with this record are never
 			// issued again.
 			if (ToAdd.ImageNumbers != null) { // Adjust the image number accounting for these images.
-				for(int i = 0; i < 10; i++) {
+				for(int i = 0; i < OneMineral.ImageArraySize; i++) {
 					if(ToAdd.ImageNumbers[i] <= 0)
 						break;
 					if (HighestImageNumber <= ToAdd.ImageNumbers[i])
@@ -1669,7 +1669,7 @@ namespace MineralSearch {
 				// For a catalogue mineral, only the images after its catalogue ones are exported.
 				// The exported names restart without a suffix for the first one, then continue 2,
 				// 3 and so on, matching the import naming.
-				for (int j = StartingNumber; j < 10; j++) {
+				for (int j = StartingNumber; j < OneMineral.ImageArraySize; j++) {
 					if (OM.ImageNumbers[j] <= 0)
 						break;
 					string FileExtra;

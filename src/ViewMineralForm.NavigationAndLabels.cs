@@ -274,7 +274,7 @@ namespace MineralSearch
             if (MineralForImages.ImageNumbers == null) return;
 
             // if already at the end, then simply start over at the begin
-            if (CurrentImageIndex + 1 >= 10)
+            if (CurrentImageIndex + 1 >= OneMineral.ImageArraySize)
             {
                 CurrentImageIndex = 0;
             }
