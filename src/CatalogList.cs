@@ -163,7 +163,7 @@ namespace MineralSearch
                 }
                 MemoryStream CurrentMemStream = new MemoryStream();
                 UTF8Encoding enc = new UTF8Encoding();
-                using (BinaryWriter BinWriter = new BinaryWriter((Stream)CurrentMemStream, enc))
+                using (BinaryWriter BinWriter = new BinaryWriter(CurrentMemStream, enc))
                 {
                     // This field order and these types are the stored format. ReadFromMemStream
                     // reads the same fields in the same order, so adding, removing or moving a
@@ -227,7 +227,7 @@ namespace MineralSearch
             {
                 MemStream.Seek(0, System.IO.SeekOrigin.Begin);
                 UTF8Encoding enc = new UTF8Encoding();
-                using (BinaryReader BinReader = new BinaryReader((Stream)MemStream, enc))
+                using (BinaryReader BinReader = new BinaryReader(MemStream, enc))
                 {
                     // Caps the read at 100000 records. The loop normally ends at the end marker.
                     for (ToRead = 0; ToRead < 100000; ToRead++)

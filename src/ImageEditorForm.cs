@@ -175,7 +175,7 @@ namespace MineralSearch
                 {
                     graphics.Clear(Color.Black);
                     Point point = new Point(num4, num3);
-                    graphics.DrawImage((Image) InBitmap, point);
+                    graphics.DrawImage(InBitmap, point);
                 }
             }
             else if (num < 1.3)
@@ -194,7 +194,7 @@ namespace MineralSearch
                 {
                     graphics2.Clear(Color.Black);
                     Point point2 = new Point(num6, num7);
-                    graphics2.DrawImage((Image) InBitmap, point2);
+                    graphics2.DrawImage(InBitmap, point2);
                 }
             }
             else
