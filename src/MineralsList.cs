@@ -1256,6 +1256,28 @@ namespace MineralSearch {
 				}
 			}
 		//-------------------------------------------------------------
+		// The printout row of one mineral, the same for a listed name and for the whole list.
+		private static string MakePrintRow(OneMineral ThisOne) {
+			double TempSG = (ThisOne.SpecGravMin + ThisOne.SpecGravMax) / 2;
+			double TempMS = (ThisOne.MohsMin + ThisOne.MohsMax) / 2;
+			double TempCN = (ThisOne.ConductMin + ThisOne.ConductMax) / 2;
+			double TempRF = (ThisOne.RefractMin + ThisOne.RefractMax) / 2;
+			// Fixed-width row: a 30-character left-aligned name, then right-aligned
+			// specific gravity (2 decimals), Mohs (1), conductivity (1) and refractive
+			// index (3), each 6 characters wide.
+			string tempFormat = "{0,-30:G} {1,6:N2} {2,6:N1} {3,6:N1} {4,6:N3}";
+			string Temp = String.Format(tempFormat, ThisOne.Name, TempSG, TempMS, TempCN, TempRF);
+			// Missing values are stored as -1, so their averages are -1 too. The
+			// longest pattern is replaced first, because replacing "-1.0" first would
+			// leave "n/a00" fragments behind. Each replacement has the same width as
+			// the text it replaces, which keeps the columns aligned. For example,
+			// "-1.00" becomes "  n/a".
+			Temp = Temp.Replace("-1.000", "   n/a");
+			Temp = Temp.Replace("-1.00", "  n/a");
+			Temp = Temp.Replace("-1.0", " n/a");
+			return Temp;
+			}
+		//-------------------------------------------------------------
 		internal int SearchByName(string Name, string Database) {
 			SearchNamesList.Clear();
 			SearchNamesPrintList.Clear();
@@ -1264,28 +1286,10 @@ namespace MineralSearch {
 				foreach (OneMineral ThisOne in ThisMinList) {
 					if (Database != "" && !ThisOne.DatabaseType.ToLower().Contains(Database))
 						continue;
-					// An empty name lists every mineral and every alias. The n/a replacement only
-					// happens in this branch.
+					// An empty name lists every mineral and every alias.
 					if (Name == "") {
 						SearchNamesList.Add(ThisOne.Name);
-						double TempSG = (ThisOne.SpecGravMin + ThisOne.SpecGravMax) / 2;
-						double TempMS = (ThisOne.MohsMin + ThisOne.MohsMax) / 2;
-						double TempCN = (ThisOne.ConductMin + ThisOne.ConductMax) / 2;
-						double TempRF = (ThisOne.RefractMin + ThisOne.RefractMax) / 2;
-						// Fixed-width row: a 30-character left-aligned name, then right-aligned
-						// specific gravity (2 decimals), Mohs (1), conductivity (1) and refractive
-						// index (3), each 6 characters wide.
-						string tempFormat = "{0,-30:G} {1,6:N2} {2,6:N1} {3,6:N1} {4,6:N3}";
-						string Temp = String.Format(tempFormat, ThisOne.Name, TempSG, TempMS, TempCN, TempRF);
-						// Missing values are stored as -1, so their averages are -1 too. The
-						// longest pattern is replaced first, because replacing "-1.0" first would
-						// leave "n/a00" fragments behind. Each replacement has the same width as
-						// the text it replaces, which keeps the columns aligned. For example,
-						// "-1.00" becomes "  n/a".
-						Temp = Temp.Replace("-1.000", "   n/a");
-						Temp = Temp.Replace("-1.00", "  n/a");
-						Temp = Temp.Replace("-1.0", " n/a");
-						SearchNamesPrintList.Add(Temp);
+						SearchNamesPrintList.Add(MakePrintRow(ThisOne));
 						string TempS = ThisOne.RelatedNames.ToLower();
 						TempS = ThisOne.RelatedNames;
 						// The related-names text holds several entries divided by character 194,
@@ -1308,16 +1312,7 @@ namespace MineralSearch {
 						// Otherwise the aliases are searched for the same prefix.
 						if (TempS.IndexOf(Name) == 0) {
 							SearchNamesList.Add(ThisOne.Name);
-							double TempSG = (ThisOne.SpecGravMin + ThisOne.SpecGravMax) / 2;
-							double TempMS = (ThisOne.MohsMin + ThisOne.MohsMax) / 2;
-							double TempCN = (ThisOne.ConductMin + ThisOne.ConductMax) / 2;
-							double TempRF = (ThisOne.RefractMin + ThisOne.RefractMax) / 2;
-							string tempFormat = "{0,-30:G} {1,6:N2} {2,6:N1} {3,6:N1} {4,6:N3}";
-							string Temp = String.Format(tempFormat, ThisOne.Name, TempSG, TempMS, TempCN, TempRF);
-							Temp = Temp.Replace("-1.000", "   n/a");
-							Temp = Temp.Replace("-1.00", "  n/a");
-							Temp = Temp.Replace("-1.0", " n/a");
-							SearchNamesPrintList.Add(Temp);
+							SearchNamesPrintList.Add(MakePrintRow(ThisOne));
 							}
 						else {
 							string TempS2 = ThisOne.RelatedNames.ToLower();
